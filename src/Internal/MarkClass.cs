@@ -1,0 +1,8 @@
+namespace GtkSource.Internal {
+	/// <summary>
+	/// Placeholder type with no members; it carries no native state.
+	/// </summary>
+	public class MarkClass {
+		public MarkClass () {}
+	}
+}

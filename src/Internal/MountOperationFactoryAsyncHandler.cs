@@ -1,0 +1,30 @@
+namespace GtkSource.Internal {
+	using System;
+	using System.Runtime.InteropServices;
+
+	public class MountOperationFactoryAsyncHandler {
+		private GtkSource.MountOperationFactory managedCallback;
+		private GCHandle gch;
+
+		public MountOperationFactoryAsyncHandler (GtkSource.MountOperationFactory managed)
+		{
+			managedCallback = managed;
+			// Pins this handler so the native callback stays reachable until it is first called.
+			gch = GCHandle.Alloc (this);
+			NativeCallback = (file, userdata) => {
+				try {
+					var file_wrapper = (GtkSource.File) GObject.Internal.InstanceWrapper.WrapHandle<GtkSource.File> (file, false);
+					var class_callback = managedCallback (file_wrapper, userdata);
+					// Frees the pin after one call, so the callback is single-use.
+					gch.Free();
+					return class_callback.Handle.DangerousGetHandle();
+				} catch (Exception e) {
+					GLib.UnhandledException.Raise (e);
+					throw;
+				}
+			};
+		}
+
+		public MountOperationFactory NativeCallback;
+	}
+}

@@ -1,0 +1,28 @@
+namespace GtkSource.Internal {
+	using System;
+
+	/// <summary>
+	/// Holds no pin: the native callback stays valid only while this object is referenced, as
+	/// during a synchronous call.
+	/// </summary>
+	public class MountOperationFactoryCallHandler {
+		private GtkSource.MountOperationFactory managedCallback;
+
+		public MountOperationFactoryCallHandler (GtkSource.MountOperationFactory managed)
+		{
+			managedCallback = managed;
+			NativeCallback = (file, userdata) => {
+				try {
+					var file_wrapper = (GtkSource.File) GObject.Internal.InstanceWrapper.WrapHandle<GtkSource.File> (file, false);
+					var class_callback = managedCallback (file_wrapper, userdata);
+					return class_callback.Handle.DangerousGetHandle();
+				} catch (Exception e) {
+					GLib.UnhandledException.Raise (e);
+					throw;
+				}
+			};
+		}
+
+		public MountOperationFactory NativeCallback;
+	}
+}

@@ -1,0 +1,29 @@
+namespace GtkSource.Internal {
+	using System;
+	using System.Runtime.InteropServices;
+
+	public class MountOperationFactoryForeverHandler {
+		private GtkSource.MountOperationFactory managedCallback;
+		private GCHandle gch;
+
+		public MountOperationFactoryForeverHandler (GtkSource.MountOperationFactory managed)
+		{
+			managedCallback = managed;
+			// The pin is never freed, so this handler and its callback stay alive for the process
+			// lifetime.
+			gch = GCHandle.Alloc (this);
+			NativeCallback = (file, userdata) => {
+				try {
+					var file_wrapper = (GtkSource.File) GObject.Internal.InstanceWrapper.WrapHandle<GtkSource.File> (file, false);
+					var class_callback = managedCallback (file_wrapper, userdata);
+					return class_callback.Handle.DangerousGetHandle();
+				} catch (Exception e) {
+					GLib.UnhandledException.Raise (e);
+					throw;
+				}
+			};
+		}
+
+		public MountOperationFactory NativeCallback;
+	}
+}

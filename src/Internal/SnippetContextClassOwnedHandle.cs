@@ -1,0 +1,53 @@
+using GLib;
+using System;
+using System.Runtime.InteropServices;
+
+namespace GtkSource.Internal
+{
+    /// <summary>
+    /// Owns its memory and frees it with Functions.Free when the handle is released.
+    /// </summary>
+    public class SnippetContextClassOwnedHandle : SnippetContextClassHandle 
+    {
+        internal SnippetContextClassOwnedHandle() : base(true)
+        {
+        }
+
+        public SnippetContextClassOwnedHandle(IntPtr ptr) : base(true)
+        {
+            SetHandle(ptr);
+        }
+
+        /// <summary>
+        /// Writes a default struct into the fresh block, so every field starts at zero or null
+        /// instead of whatever Malloc left there.
+        /// </summary>
+        public static SnippetContextClassOwnedHandle Create()
+        {
+            var handle = Functions.Malloc((UIntPtr)(Marshal.SizeOf<SnippetContextClassData>()));
+            Marshal.StructureToPtr(new SnippetContextClassData(), handle, false);
+            return new SnippetContextClassOwnedHandle(handle);
+        }
+
+        /// <summary>
+        /// The target must hold at least one struct. Existing contents at ptr are overwritten
+        /// without being freed, because fDeleteOld is false.
+        /// </summary>
+        public void CopyTo(System.IntPtr ptr)
+        {
+            Marshal.StructureToPtr(Marshal.PtrToStructure<SnippetContextClassData>(handle), ptr, false);
+        }
+
+        public SnippetContextClassUnownedHandle UnownedCopy()
+        {
+            var dataSize = Marshal.SizeOf<SnippetContextClassData>();
+            return new SnippetContextClassUnownedHandle(Functions.Memdup2(handle, (UIntPtr)dataSize));
+        }
+
+        protected override bool ReleaseHandle()
+        {
+            Functions.Free(handle);
+            return true;
+        }
+    }
+}
