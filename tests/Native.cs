@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -10,6 +11,24 @@ public static class Native
 	static Native() => GtkSource.Functions.Init();
 
 	public static void Init() { }
+
+	[DllImport("libgtksourceview-5.so.0")] static extern IntPtr gtk_source_language_manager_get_default();
+	[DllImport("libgtksourceview-5.so.0")] static extern IntPtr gtk_source_language_manager_get_language(IntPtr manager, string id);
+	[DllImport("libgtksourceview-5.so.0")] static extern IntPtr gtk_source_style_scheme_manager_get_default();
+	[DllImport("libgtksourceview-5.so.0")] static extern IntPtr gtk_source_style_scheme_manager_get_scheme(IntPtr manager, string id);
+
+	/// <summary>A language from the native language manager, which these bindings do not wrap.</summary>
+	public static Language Language(string id) => GtkSource.Language.NewFromPointer(gtk_source_language_manager_get_language(gtk_source_language_manager_get_default(), id), false);
+
+	/// <summary>A style scheme from the native scheme manager, which these bindings do not wrap.</summary>
+	public static StyleScheme Scheme(string id) => StyleScheme.NewFromPointer(gtk_source_style_scheme_manager_get_scheme(gtk_source_style_scheme_manager_get_default(), id), false);
+
+	public static Buffer Buffer(string text)
+	{
+		var buffer = GtkSource.Buffer.New(null);
+		buffer.Text = text;
+		return buffer;
+	}
 
 	/// <summary>Iterates the default main context until done() holds, or fails after a timeout.</summary>
 	public static void RunUntil(Func<bool> done, int seconds = 10)

@@ -76,7 +76,7 @@ namespace GtkSource.Internal {
 			var scan = ptr;
 			for (int i = 0 ; i < data.Length ; ++i) {
 				var single_data = (MarkClassData*) data[i].Handle.DangerousGetHandle();
-				Buffer.MemoryCopy(single_data, scan, single_size, single_size);
+				System.Buffer.MemoryCopy(single_data, scan, single_size, single_size);
 				++scan;
 			}
 			return new MarkClassArrayOwnedHandle((IntPtr) ptr);

@@ -37,6 +37,8 @@ namespace GObject
 		[DllImport(Libs.GObject)] static extern IntPtr g_value_get_boxed(IntPtr value);
 		[DllImport(Libs.GObject)] static extern void g_value_set_boxed(IntPtr value, IntPtr v);
 		[DllImport(Libs.GObject)] static extern IntPtr g_object_class_find_property(IntPtr klass, NonNullableUtf8StringHandle name);
+		[DllImport(Libs.GObject)] static extern void g_object_get_property(IntPtr obj, NonNullableUtf8StringHandle name, IntPtr value);
+		[DllImport(Libs.GObject)] static extern void g_object_set_property(IntPtr obj, NonNullableUtf8StringHandle name, IntPtr value);
 		[DllImport(Libs.GLib)] static extern IntPtr g_malloc0(nuint size);
 
 		IntPtr ptr;
@@ -88,6 +90,39 @@ namespace GObject
 			if (pspec == IntPtr.Zero)
 				throw new ArgumentException($"The class has no property '{name}'");
 			return *(nuint*) (pspec + 24);
+		}
+
+		/// <summary>Reads a property of obj through a GValue of the property's type; the class is the first field of the instance.</summary>
+		internal static object? GetProperty(IntPtr obj, string name, System.Type type)
+		{
+			var value = AllocArray(1);
+			try
+			{
+				Init(value, PropertyType(*(IntPtr*) obj, name));
+				using var nameHandle = NonNullableUtf8StringOwnedHandle.Create(name);
+				g_object_get_property(obj, nameHandle, value);
+				return Get(value, type);
+			}
+			finally
+			{
+				FreeArray(value, 1);
+			}
+		}
+
+		internal static void SetProperty(IntPtr obj, string name, object? managed)
+		{
+			var value = AllocArray(1);
+			try
+			{
+				Init(value, PropertyType(*(IntPtr*) obj, name));
+				Set(value, managed);
+				using var nameHandle = NonNullableUtf8StringOwnedHandle.Create(name);
+				g_object_set_property(obj, nameHandle, value);
+			}
+			finally
+			{
+				FreeArray(value, 1);
+			}
 		}
 
 		internal static object? Get(IntPtr value, System.Type type)
