@@ -8,7 +8,11 @@ namespace GtkSource.Tests;
 /// <summary>Initialises the library once and lets tests run the main loop.</summary>
 public static class Native
 {
-	static Native() => GtkSource.Functions.Init();
+	static Native()
+	{
+		Gtk.Functions.Init();
+		GtkSource.Functions.Init();
+	}
 
 	public static void Init() { }
 

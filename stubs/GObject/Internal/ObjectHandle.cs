@@ -28,3 +28,12 @@ namespace GObject.Internal
 		}
 	}
 }
+
+namespace GObject.Internal
+{
+	/// <summary>The handle of a GInitiallyUnowned instance; its wrapper sinks the floating reference.</summary>
+	public class InitiallyUnownedHandle : ObjectHandle
+	{
+		public InitiallyUnownedHandle(IntPtr handle) : base(handle) { }
+	}
+}
