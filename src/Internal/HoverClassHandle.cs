@@ -1,0 +1,65 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace GtkSource.Internal {
+	/// <summary>
+	/// Base for handles to one native HoverClassData struct. A zero pointer counts as invalid.
+	/// </summary>
+	public abstract class HoverClassHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid {
+			get { return handle == IntPtr.Zero; }
+		}
+
+		protected HoverClassHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle)
+		{
+		}
+
+		/// <summary>
+		/// Equality is by address only. Struct contents are not compared.
+		/// </summary>
+		public bool Equals (HoverClassHandle other)
+		{
+			if (other == null) { return false; }
+			if (ReferenceEquals (this, other)) { return true; }
+
+			return handle.Equals (other.handle);
+		}
+
+		public override bool Equals(object obj)
+		{
+			if (ReferenceEquals (this, obj)) { return true; }
+			if (obj is HoverClassHandle other) { return Equals (other); }
+			return false;
+		}
+
+		public override int GetHashCode()
+		{
+			return handle.GetHashCode ();
+		}
+	}
+
+	public class HoverClassOwnedHandle : HoverClassHandle
+	{
+		public HoverClassOwnedHandle (IntPtr ptr) : base (true)
+		{
+			SetHandle (ptr);
+		}
+
+		/// <summary>
+		/// Allocates one struct with GLib and fills it with defaults.
+		/// </summary>
+		public static HoverClassOwnedHandle Create ()
+		{
+			var buffer = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<HoverClassData>());
+			Marshal.StructureToPtr(default(HoverClassData), buffer, false);
+			return new HoverClassOwnedHandle (buffer);
+		}
+
+		protected override bool ReleaseHandle()
+		{
+			GLib.Functions.Free (handle);
+			return true;
+		}
+	}
+}
