@@ -3,6 +3,8 @@
 // Changes to this file may cause incorrect behavior and will be lost if
 // the code is regenerated.
 
+using System;
+
 namespace GtkSource
 {
     /// <summary>

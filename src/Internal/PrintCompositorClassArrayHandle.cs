@@ -80,7 +80,7 @@ namespace GtkSource.Internal {
 			var scan = ptr;
 			for (int i = 0 ; i < data.Length ; ++i) {
 				var single_data = (PrintCompositorClassData*) data[i].Handle.DangerousGetHandle();
-				Buffer.MemoryCopy(single_data, scan, single_size, single_size);
+				System.Buffer.MemoryCopy(single_data, scan, single_size, single_size);
 				++scan;
 			}
 			return new PrintCompositorClassArrayOwnedHandle((IntPtr) ptr);

@@ -24,7 +24,7 @@ namespace GtkSource.Internal
         /// </summary>
         public static SearchSettingsClassOwnedHandle Create()
         {
-            var handle = Functions.Malloc((UIntPtr)(Marshal.SizeOf<SearchSettingsClassData>()));
+            var handle = GLib.Functions.Malloc((UIntPtr)(Marshal.SizeOf<SearchSettingsClassData>()));
             Marshal.StructureToPtr(new SearchSettingsClassData(), handle, false);
             return new SearchSettingsClassOwnedHandle(handle);
         }
@@ -41,12 +41,12 @@ namespace GtkSource.Internal
         public SearchSettingsClassUnownedHandle UnownedCopy()
         {
             var dataSize = Marshal.SizeOf<SearchSettingsClassData>();
-            return new SearchSettingsClassUnownedHandle(Functions.Memdup2(handle, (UIntPtr)dataSize));
+            return new SearchSettingsClassUnownedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)dataSize));
         }
 
         protected override bool ReleaseHandle()
         {
-            Functions.Free(handle);
+            GLib.Functions.Free(handle);
             return true;
         }
     }

@@ -31,7 +31,7 @@ namespace GtkSource.Internal
         public GtkSource.Internal.SearchSettingsClassOwnedHandle Copy()
         {
             var dataSize = Marshal.SizeOf<SearchSettingsClassData>();
-            return new GtkSource.Internal.SearchSettingsClassOwnedHandle(Functions.Memdup2(handle, (UIntPtr)dataSize));
+            return new GtkSource.Internal.SearchSettingsClassOwnedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)dataSize));
         }
 
         protected override bool ReleaseHandle()
