@@ -260,6 +260,22 @@ namespace GtkSource
         }
 
         /// <summary>
+        /// Starts an asynchronous backward search. The callback runs on the main context once the
+        /// search has finished; pass its result to <see cref="BackwardFinish"/>.
+        /// </summary>
+        /// <param name = "iter">start of search</param>
+        /// <param name = "cancellable">a <see cref="Gio.Cancellable"/>, or <see langword="null"/></param>
+        /// <param name = "callback">called when the search has finished</param>
+        public void BackwardAsync(Gtk.TextIter iter, Gio.Cancellable? cancellable, Gio.AsyncReadyCallback callback)
+        {
+            // The handler keeps itself and the managed callback alive until native code has
+            // called it.
+            var callback_ = new Gio.Internal.AsyncReadyCallbackAsyncHandler(callback);
+            var cancellable_ = cancellable is null ? IntPtr.Zero : cancellable.Handle.DangerousGetHandle();
+            GtkSource.Internal.SearchContext.BackwardAsync(Handle.DangerousGetHandle(), iter.Handle, cancellable_, callback_.NativeCallback, IntPtr.Zero);
+        }
+
+        /// <summary>
         /// Finishes an asynchronous backward search operation.
         /// </summary>
         /// <param name = "result">the <see cref="Gio.AsyncResult"/> that was given to the callback.</param>
@@ -298,6 +314,22 @@ namespace GtkSource
             matchStart = new Gtk.TextIter();
             matchEnd = new Gtk.TextIter();
             return GtkSource.Internal.SearchContext.Forward(Handle.DangerousGetHandle(), iter.Handle, matchStart.Handle, matchEnd.Handle, out hasWrappedAround);
+        }
+
+        /// <summary>
+        /// Starts an asynchronous forward search. The callback runs on the main context once the
+        /// search has finished; pass its result to <see cref="ForwardFinish"/>.
+        /// </summary>
+        /// <param name = "iter">start of search</param>
+        /// <param name = "cancellable">a <see cref="Gio.Cancellable"/>, or <see langword="null"/></param>
+        /// <param name = "callback">called when the search has finished</param>
+        public void ForwardAsync(Gtk.TextIter iter, Gio.Cancellable? cancellable, Gio.AsyncReadyCallback callback)
+        {
+            // The handler keeps itself and the managed callback alive until native code has
+            // called it.
+            var callback_ = new Gio.Internal.AsyncReadyCallbackAsyncHandler(callback);
+            var cancellable_ = cancellable is null ? IntPtr.Zero : cancellable.Handle.DangerousGetHandle();
+            GtkSource.Internal.SearchContext.ForwardAsync(Handle.DangerousGetHandle(), iter.Handle, cancellable_, callback_.NativeCallback, IntPtr.Zero);
         }
 
         /// <summary>
