@@ -195,7 +195,7 @@ namespace GtkSource.Internal {
 				// DangerousGetHandle takes no reference, so each element must stay alive until its
 				// bytes are copied.
 				var src = (FileClassData*) data [i].Handle.DangerousGetHandle ();
-				Buffer.MemoryCopy (src, current, size, size);
+				System.Buffer.MemoryCopy (src, current, size, size);
 				current++;
 			}
 			return new FileClassArrayOwnedHandle ((IntPtr) mem);
