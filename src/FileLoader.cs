@@ -95,6 +95,17 @@ public class FileLoader : GObject.Object, GObject.GTypeProvider, GObject.Instanc
 	public NewlineType GetNewlineType() => Internal.FileLoader.GetNewlineType(Handle.DangerousGetHandle());
 
 	/// <summary>
+	/// Starts loading; callback receives the result for LoadFinish. The progress callback is kept
+	/// alive until native code calls its DestroyNotify, the ready callback until it has run.
+	/// </summary>
+	public void LoadAsync(int ioPriority, Gio.Cancellable? cancellable, Gio.FileProgressCallback? progressCallback, Gio.AsyncReadyCallback? callback)
+	{
+		var progressHandler = new Gio.Internal.FileProgressCallbackNotifiedHandler(progressCallback);
+		var callbackHandler = callback is null ? null : new Gio.Internal.AsyncReadyCallbackAsyncHandler(callback);
+		Internal.FileLoader.LoadAsync(Handle.DangerousGetHandle(), ioPriority, cancellable?.Handle.DangerousGetHandle() ?? IntPtr.Zero, progressHandler.NativeCallback, IntPtr.Zero, progressHandler.DestroyNotify, callbackHandler?.NativeCallback, IntPtr.Zero);
+	}
+
+	/// <summary>
 	/// A set error takes precedence over the return value: the method throws GLib.GException
 	/// instead of returning. A plain false is returned only when native code reports failure with
 	/// no error.

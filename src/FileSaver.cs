@@ -95,6 +95,17 @@ public class FileSaver : GObject.Object, GObject.GTypeProvider, GObject.Instance
 	public NewlineType GetNewlineType() => Internal.FileSaver.GetNewlineType(Handle.DangerousGetHandle());
 
 	/// <summary>
+	/// Starts saving; callback receives the result for SaveFinish. The progress callback is kept
+	/// alive until native code calls its DestroyNotify, the ready callback until it has run.
+	/// </summary>
+	public void SaveAsync(int ioPriority, Gio.Cancellable? cancellable, Gio.FileProgressCallback? progressCallback, Gio.AsyncReadyCallback? callback)
+	{
+		var progressHandler = new Gio.Internal.FileProgressCallbackNotifiedHandler(progressCallback);
+		var callbackHandler = callback is null ? null : new Gio.Internal.AsyncReadyCallbackAsyncHandler(callback);
+		Internal.FileSaver.SaveAsync(Handle.DangerousGetHandle(), ioPriority, cancellable?.Handle.DangerousGetHandle() ?? IntPtr.Zero, progressHandler.NativeCallback, IntPtr.Zero, progressHandler.DestroyNotify, callbackHandler?.NativeCallback, IntPtr.Zero);
+	}
+
+	/// <summary>
 	/// A set error throws GLib.GException and wins over the return value. False comes back only
 	/// when native code reports no error.
 	/// </summary>
