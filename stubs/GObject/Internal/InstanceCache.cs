@@ -16,7 +16,9 @@ namespace GObject.Internal
 		{
 			public WeakReference<GObject.Object> Weak = null!;
 			public GObject.Object? Strong;
-			public ObjectHandle Owner = null!;
+			// The serial of the handle that owns the toggle reference; holding the handle itself
+			// would keep it from ever being finalized.
+			public long Owner;
 		}
 
 		static readonly Dictionary<IntPtr, Entry> Entries = new();
@@ -44,13 +46,12 @@ namespace GObject.Internal
 						return;
 					}
 					// The earlier wrapper is gone but its toggle reference is not yet released: adopt it.
-					entry.Owner.Kind = ObjectHandle.Hold.None;
 				}
 				else
 				{
 					AddToggleRefNative(ptr, &Toggled, IntPtr.Zero);
 				}
-				Entries[ptr] = new Entry { Weak = new WeakReference<GObject.Object>(obj), Strong = obj, Owner = obj.Handle };
+				Entries[ptr] = new Entry { Weak = new WeakReference<GObject.Object>(obj), Strong = obj, Owner = obj.Handle.Serial };
 				obj.Handle.Kind = ObjectHandle.Hold.Toggle;
 			}
 		}
@@ -80,8 +81,9 @@ namespace GObject.Internal
 					continue;
 				lock (Entries)
 				{
-					if (Entries.TryGetValue(item.Ptr, out var entry) && entry.Owner == item.Owner)
-						Entries.Remove(item.Ptr);
+					if (!Entries.TryGetValue(item.Ptr, out var entry) || entry.Owner != item.Owner.Serial)
+						continue;
+					Entries.Remove(item.Ptr);
 				}
 				RemoveToggleRefNative(item.Ptr, &Toggled, IntPtr.Zero);
 			}

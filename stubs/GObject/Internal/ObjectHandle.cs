@@ -10,6 +10,8 @@ namespace GObject.Internal
 		internal enum Hold { None, Toggle, Ref }
 
 		internal Hold Kind;
+		internal readonly long Serial = System.Threading.Interlocked.Increment(ref lastSerial);
+		static long lastSerial;
 
 		public ObjectHandle(IntPtr handle) : base(IntPtr.Zero, true)
 		{
