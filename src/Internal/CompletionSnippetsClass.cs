@@ -128,7 +128,7 @@ namespace GtkSource.Internal {
 				// DangerousGetHandle adds no reference, so each element must stay alive until its
 				// bytes are copied.
 				var src = (CompletionSnippetsClassData*) data [i].Handle.DangerousGetHandle ();
-				Buffer.MemoryCopy (src, current, size, size);
+				System.Buffer.MemoryCopy (src, current, size, size);
 				// Pointer arithmetic on the typed pointer moves forward by one whole struct.
 				current++;
 			}

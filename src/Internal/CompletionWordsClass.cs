@@ -201,7 +201,7 @@ namespace GtkSource.Internal {
 				var src = (CompletionWordsClassData*) data [i].Handle.DangerousGetHandle ();
 				// Raw byte copy of each element's native struct; DangerousGetHandle takes no
 				// reference.
-				Buffer.MemoryCopy (src, current, size, size);
+				System.Buffer.MemoryCopy (src, current, size, size);
 				current++;
 			}
 			return new CompletionWordsClassArrayOwnedHandle ((IntPtr) mem);

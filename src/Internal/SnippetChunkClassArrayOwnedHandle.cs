@@ -18,7 +18,7 @@ namespace GtkSource.Internal
         {
             var dataSize = System.Runtime.InteropServices.Marshal.SizeOf<SnippetChunkClassData>();
 
-            var targetPtr =  (SnippetChunkClassData*)Functions.MallocN((nuint)data.Length, (nuint)dataSize);
+            var targetPtr =  (SnippetChunkClassData*)GLib.Functions.MallocN((nuint)data.Length, (nuint)dataSize);
             var iterator = targetPtr;
             for (var count = 0; count < data.Length; count++) 
             {
@@ -32,7 +32,7 @@ namespace GtkSource.Internal
 
         protected override bool ReleaseHandle()
         {
-            Functions.Free(handle);
+            GLib.Functions.Free(handle);
             return true;
         }
     }

@@ -24,7 +24,7 @@ namespace GtkSource.Internal
         /// </summary>
         public static SnippetChunkClassOwnedHandle Create()
         {
-            var handle = Functions.Malloc((UIntPtr)(Marshal.SizeOf<SnippetChunkClassData>()));
+            var handle = GLib.Functions.Malloc((UIntPtr)(Marshal.SizeOf<SnippetChunkClassData>()));
             Marshal.StructureToPtr(new SnippetChunkClassData(), handle, false);
             return new SnippetChunkClassOwnedHandle(handle);
         }
@@ -41,12 +41,12 @@ namespace GtkSource.Internal
         public SnippetChunkClassUnownedHandle UnownedCopy()
         {
             var dataSize = Marshal.SizeOf<SnippetChunkClassData>();
-            return new SnippetChunkClassUnownedHandle(Functions.Memdup2(handle, (UIntPtr)dataSize));
+            return new SnippetChunkClassUnownedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)dataSize));
         }
 
         protected override bool ReleaseHandle()
         {
-            Functions.Free(handle);
+            GLib.Functions.Free(handle);
             return true;
         }
     }

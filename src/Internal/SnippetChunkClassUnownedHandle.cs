@@ -30,7 +30,7 @@ namespace GtkSource.Internal
         public GtkSource.Internal.SnippetChunkClassOwnedHandle Copy()
         {
             var dataSize = Marshal.SizeOf<SnippetChunkClassData>();
-            return new GtkSource.Internal.SnippetChunkClassOwnedHandle(Functions.Memdup2(handle, (UIntPtr)dataSize));
+            return new GtkSource.Internal.SnippetChunkClassOwnedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)dataSize));
         }
 
         protected override bool ReleaseHandle()

@@ -24,7 +24,7 @@ namespace GtkSource.Internal
         /// </summary>
         public static SnippetClassOwnedHandle Create()
         {
-            var handle = Functions.Malloc((UIntPtr)(Marshal.SizeOf<SnippetClassData>()));
+            var handle = GLib.Functions.Malloc((UIntPtr)(Marshal.SizeOf<SnippetClassData>()));
             Marshal.StructureToPtr(new SnippetClassData(), handle, false);
             return new SnippetClassOwnedHandle(handle);
         }
@@ -40,12 +40,12 @@ namespace GtkSource.Internal
         public SnippetClassUnownedHandle UnownedCopy()
         {
             var dataSize = Marshal.SizeOf<SnippetClassData>();
-            return new SnippetClassUnownedHandle(Functions.Memdup2(handle, (UIntPtr)dataSize));
+            return new SnippetClassUnownedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)dataSize));
         }
 
         protected override bool ReleaseHandle()
         {
-            Functions.Free(handle);
+            GLib.Functions.Free(handle);
             return true;
         }
     }

@@ -30,7 +30,7 @@ namespace GtkSource.Internal
         public GtkSource.Internal.SnippetClassOwnedHandle Copy()
         {
             var dataSize = Marshal.SizeOf<SnippetClassData>();
-            return new GtkSource.Internal.SnippetClassOwnedHandle(Functions.Memdup2(handle, (UIntPtr)dataSize));
+            return new GtkSource.Internal.SnippetClassOwnedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)dataSize));
         }
 
         protected override bool ReleaseHandle()

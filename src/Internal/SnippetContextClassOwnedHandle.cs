@@ -24,7 +24,7 @@ namespace GtkSource.Internal
         /// </summary>
         public static SnippetContextClassOwnedHandle Create()
         {
-            var handle = Functions.Malloc((UIntPtr)(Marshal.SizeOf<SnippetContextClassData>()));
+            var handle = GLib.Functions.Malloc((UIntPtr)(Marshal.SizeOf<SnippetContextClassData>()));
             Marshal.StructureToPtr(new SnippetContextClassData(), handle, false);
             return new SnippetContextClassOwnedHandle(handle);
         }
@@ -41,12 +41,12 @@ namespace GtkSource.Internal
         public SnippetContextClassUnownedHandle UnownedCopy()
         {
             var dataSize = Marshal.SizeOf<SnippetContextClassData>();
-            return new SnippetContextClassUnownedHandle(Functions.Memdup2(handle, (UIntPtr)dataSize));
+            return new SnippetContextClassUnownedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)dataSize));
         }
 
         protected override bool ReleaseHandle()
         {
-            Functions.Free(handle);
+            GLib.Functions.Free(handle);
             return true;
         }
     }

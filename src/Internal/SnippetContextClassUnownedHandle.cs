@@ -31,7 +31,7 @@ namespace GtkSource.Internal
         public GtkSource.Internal.SnippetContextClassOwnedHandle Copy()
         {
             var dataSize = Marshal.SizeOf<SnippetContextClassData>();
-            return new GtkSource.Internal.SnippetContextClassOwnedHandle(Functions.Memdup2(handle, (UIntPtr)dataSize));
+            return new GtkSource.Internal.SnippetContextClassOwnedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)dataSize));
         }
 
         protected override bool ReleaseHandle()
