@@ -1,0 +1,37 @@
+using System;
+
+namespace GtkSource {
+	/// <summary>
+	/// Wraps an owned class-struct handle. Equality and hashing both go through the handle, so two
+	/// wrappers over the same native struct compare equal and hash alike.
+	/// </summary>
+	public sealed class SnippetContextClass
+	{
+		public GtkSource.Internal.SnippetContextClassOwnedHandle Handle { get; }
+		public SnippetContextClass(GtkSource.Internal.SnippetContextClassOwnedHandle handle)
+		{
+			this.Handle = handle;
+		}
+		public SnippetContextClass () : this(GtkSource.Internal.SnippetContextClassOwnedHandle.Create ())
+		{
+		}
+		public bool Equals (SnippetContextClass? other)
+		{
+			if (other is null) {
+			   return false;
+			}
+			if (object.ReferenceEquals (this, other)) {
+			   return true;
+			}
+			return this.Handle.Equals (other.Handle);
+		}
+		public override bool Equals (object? obj)
+		{
+			if (object.ReferenceEquals (this, obj)) {
+				return true;
+			}
+			return obj is SnippetContextClass tmp && Equals (tmp);
+		}
+		public override int GetHashCode () => this.Handle.GetHashCode ();
+	}
+}
