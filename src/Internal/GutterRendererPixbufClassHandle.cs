@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace GtkSource.Internal {
+	/// <summary>
+	/// Base for handles to one native GutterRendererPixbufClassData struct. A zero pointer counts as
+	/// invalid.
+	/// </summary>
+	public abstract class GutterRendererPixbufClassHandle : SafeHandle
+	{
+		public sealed override bool IsInvalid {
+			get { return handle == IntPtr.Zero; }
+		}
+
+		protected GutterRendererPixbufClassHandle (bool ownsHandle) : base (IntPtr.Zero, ownsHandle)
+		{
+		}
+
+		/// <summary>
+		/// Equality is by address only. Struct contents are not compared.
+		/// </summary>
+		public bool Equals (GutterRendererPixbufClassHandle other)
+		{
+			if (other == null) { return false; }
+			if (ReferenceEquals (this, other)) { return true; }
+
+			return handle.Equals (other.handle);
+		}
+
+		public override bool Equals(object obj)
+		{
+			if (ReferenceEquals (this, obj)) { return true; }
+			if (obj is GutterRendererPixbufClassHandle gutterrendererpixbufclassHandle) { return Equals (gutterrendererpixbufclassHandle); }
+			return false;
+		}
+
+		public override int GetHashCode()
+		{
+			return handle.GetHashCode ();
+		}
+	}
+}
