@@ -488,7 +488,7 @@ public class GutterRendererPixbuf : GtkSource.GutterRenderer,Gtk.Accessible,GObj
     public GdkPixbuf.Pixbuf? GetPixbuf()
     {
         // Call native
-        return GObject.Internal.InstanceWrapper.WrapHandle<GdkPixbuf.Pixbuf>(Internal.GutterRendererPixbuf.GetPixbuf(Handle.DangerousGetHandle ()), false);
+        return GObject.Internal.InstanceWrapper.WrapNullableHandle<GdkPixbuf.Pixbuf>(Internal.GutterRendererPixbuf.GetPixbuf(Handle.DangerousGetHandle ()), false);
     }
 
     /// <summary>
