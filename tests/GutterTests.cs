@@ -1,0 +1,142 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace GtkSource.Tests;
+
+public class GutterTests
+{
+	public GutterTests() => Native.Init();
+
+	[StructLayout(LayoutKind.Sequential)]
+	struct Allocation { public int X, Y, Width, Height; }
+
+	[DllImport("libgtk-4.so.1")] static extern IntPtr gtk_widget_get_parent(IntPtr widget);
+	[DllImport("libgtk-4.so.1")] static extern IntPtr gtk_widget_get_first_child(IntPtr widget);
+	[DllImport("libgtk-4.so.1")] static extern void gtk_widget_set_size_request(IntPtr widget, int width, int height);
+	[DllImport("libgtk-4.so.1")] static extern void gtk_widget_size_allocate(IntPtr widget, ref Allocation allocation, int baseline);
+	[DllImport("libgtk-4.so.1")] static extern void gtk_widget_get_allocation(IntPtr widget, out Allocation allocation);
+	[DllImport("libgdk_pixbuf-2.0.so.0")] static extern int gdk_pixbuf_get_width(IntPtr pixbuf);
+
+	static IntPtr Ptr(GObject.Object obj) => obj.Handle.DangerousGetHandle();
+
+	static Gutter LeftGutter() => Gutter.NewWithProperties(new[]
+	{
+		new GObject.ConstructArgument("view", View.NewWithProperties(Array.Empty<GObject.ConstructArgument>())),
+		new GObject.ConstructArgument("window-type", Gtk.TextWindowType.Left)
+	});
+
+	/// <summary>Lays the gutter out and gives the x of a renderer: renderers are placed in their order.</summary>
+	static int X(Gutter gutter, GutterRenderer renderer)
+	{
+		var area = new Allocation { Width = 100, Height = 100 };
+		gtk_widget_size_allocate(Ptr(gutter), ref area, -1);
+		gtk_widget_get_allocation(Ptr(renderer), out var allocation);
+		return allocation.X;
+	}
+
+	[Fact]
+	public void GutterKeepsItsViewAndWindowType()
+	{
+		var view = View.NewWithProperties(Array.Empty<GObject.ConstructArgument>());
+		var gutter = Gutter.NewWithProperties(new[]
+		{
+			new GObject.ConstructArgument("view", view),
+			new GObject.ConstructArgument("window-type", Gtk.TextWindowType.Left)
+		});
+
+		Assert.Same(view, gutter.GetView());
+		Assert.Same(view, gutter.View);
+		Assert.Equal(Gtk.TextWindowType.Left, gutter.WindowType);
+	}
+
+	[Fact]
+	public void GutterInsertsReordersAndRemovesRenderers()
+	{
+		var gutter = LeftGutter();
+		var text = GutterRendererText.New();
+		var pixbuf = GutterRendererPixbuf.New();
+		gtk_widget_set_size_request(Ptr(text), 10, 10);
+		gtk_widget_set_size_request(Ptr(pixbuf), 10, 10);
+
+		Assert.True(gutter.Insert(text, 0));
+		Assert.True(gutter.Insert(pixbuf, 1));
+		Assert.Equal(Ptr(gutter), gtk_widget_get_parent(Ptr(pixbuf)));
+		Assert.Equal(10, X(gutter, pixbuf));
+
+		gutter.Reorder(pixbuf, 0);
+		Assert.Equal(0, X(gutter, pixbuf));
+		Assert.Equal(10, X(gutter, text));
+
+		gutter.Remove(pixbuf);
+		Assert.Equal(IntPtr.Zero, gtk_widget_get_parent(Ptr(pixbuf)));
+		Assert.Equal(Ptr(text), gtk_widget_get_first_child(Ptr(gutter)));
+	}
+
+	[Fact]
+	public void TextRendererSetsTextAndMarkupAndMeasures()
+	{
+		var renderer = GutterRendererText.New();
+		LeftGutter().Insert(renderer, 0);
+
+		renderer.SetText("42", -1);
+		Assert.Equal("42", renderer.Text);
+		renderer.SetMarkup("<b>7</b>", -1);
+		Assert.Equal("<b>7</b>", renderer.Markup);
+
+		renderer.Measure("1234", out var width, out var height);
+		Assert.True(width > 0);
+		Assert.True(height > 0);
+	}
+
+	[Fact]
+	public void PixbufRendererHoldsPixbufIconNamePaintableAndGicon()
+	{
+		var renderer = GutterRendererPixbuf.New();
+		Assert.Null(renderer.GetPixbuf());
+
+		var pixbuf = GdkPixbuf.Pixbuf.New(true, 16, 16);
+		renderer.SetPixbuf(pixbuf);
+		Assert.Equal(16, gdk_pixbuf_get_width(Ptr(renderer.GetPixbuf()!)));
+
+		renderer.SetIconName("document-open");
+		Assert.Equal("document-open", renderer.GetIconName());
+
+		var paintable = Gdk.PaintableHelper.NewTextureForPixbuf(pixbuf);
+		renderer.SetPaintable(paintable);
+		Assert.Same(paintable, renderer.GetPaintable());
+
+		var icon = Gio.IconHelper.NewThemed("edit-copy");
+		renderer.SetGicon(icon);
+		Assert.Same(icon, renderer.GetGicon());
+
+		renderer.OverlayPaintable(paintable);
+	}
+
+	[Fact]
+	public void RendererAccessibilityMembersWork()
+	{
+		var renderer = GutterRendererPixbuf.New();
+		Assert.Equal(Gtk.AccessibleRole.Widget, renderer.GetAccessibleRole());
+		renderer.AccessibleRole = Gtk.AccessibleRole.Img;
+		Assert.Equal(Gtk.AccessibleRole.Img, renderer.GetAccessibleRole());
+
+		renderer.ResetProperty(Gtk.AccessibleProperty.Label);
+		renderer.ResetRelation(Gtk.AccessibleRelation.LabelledBy);
+		renderer.ResetState(Gtk.AccessibleState.Hidden);
+		Assert.Null(renderer.GetBuildableId());
+	}
+
+	[Fact]
+	public void GutterAccessibilityMembersWork()
+	{
+		var gutter = LeftGutter();
+		Assert.Equal(Gtk.AccessibleRole.Widget, gutter.GetAccessibleRole());
+		gutter.AccessibleRole = Gtk.AccessibleRole.Group;
+		Assert.Equal(Gtk.AccessibleRole.Group, gutter.AccessibleRole);
+
+		gutter.ResetProperty(Gtk.AccessibleProperty.Label);
+		gutter.ResetRelation(Gtk.AccessibleRelation.LabelledBy);
+		gutter.ResetState(Gtk.AccessibleState.Hidden);
+		Assert.Null(gutter.GetBuildableId());
+	}
+}
