@@ -7,10 +7,6 @@ namespace Gdk
 	[Flags]
 	public enum ModifierType : uint
 	{
-		NoModifierMask = 0,
-		ShiftMask = 1 << 0,
-		LockMask = 1 << 1,
-		ControlMask = 1 << 2,
-		AltMask = 1 << 3
+		NoModifierMask = 0
 	}
 }
