@@ -5,12 +5,10 @@ namespace GObject
 	public class Property<T, TObject>
 	{
 		public string Name { get; }
-		public string ManagedName { get; }
 
 		public Property(string name, string managedName)
 		{
 			Name = name;
-			ManagedName = managedName;
 		}
 
 		public T Get(TObject obj) => (T) Value.GetProperty(((Object) (object) obj!).Handle.DangerousGetHandle(), Name, typeof(T))!;

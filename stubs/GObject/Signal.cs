@@ -22,12 +22,10 @@ namespace GObject
 	public class Signal<TSender>
 	{
 		public string Name { get; }
-		public string ManagedName { get; }
 
 		public Signal(string name, string managedName)
 		{
 			Name = name;
-			ManagedName = managedName;
 		}
 
 		public void Connect(TSender sender, SignalHandler<TSender> handler, bool after = false)
@@ -39,12 +37,10 @@ namespace GObject
 	public class Signal<TSender, TArgs> where TArgs : SignalArgs, new()
 	{
 		public string Name { get; }
-		public string ManagedName { get; }
 
 		public Signal(string name, string managedName)
 		{
 			Name = name;
-			ManagedName = managedName;
 		}
 
 		public void Connect(TSender sender, SignalHandler<TSender, TArgs> handler, bool after = false)

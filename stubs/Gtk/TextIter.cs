@@ -10,7 +10,6 @@ namespace Gtk
 	{
 		[DllImport(Libs.Gtk)] static extern unsafe IntPtr gtk_text_iter_copy(byte* iter);
 		[DllImport(Libs.Gtk)] static extern int gtk_text_iter_get_offset(Internal.TextIterHandle iter);
-		[DllImport(Libs.Gtk)] static extern int gtk_text_iter_get_line(Internal.TextIterHandle iter);
 
 		public Internal.TextIterHandle Handle { get; }
 
@@ -25,7 +24,6 @@ namespace Gtk
 		internal TextIter(Internal.TextIterOwnedHandle handle) => Handle = handle;
 
 		public int Offset => gtk_text_iter_get_offset(Handle);
-		public int Line => gtk_text_iter_get_line(Handle);
 	}
 }
 
