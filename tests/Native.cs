@@ -8,8 +8,11 @@ namespace GtkSource.Tests;
 /// <summary>Initialises the library once and lets tests run the main loop.</summary>
 public static class Native
 {
+	[DllImport("libglib-2.0.so.0")] static extern int g_log_set_always_fatal(int fatalMask);
+
 	static Native()
 	{
+		g_log_set_always_fatal(8); // G_LOG_LEVEL_CRITICAL: a failed native assertion fails the run
 		Gtk.Functions.Init();
 		GtkSource.Functions.Init();
 	}

@@ -63,4 +63,22 @@ public class SnippetTests
 		var snippet = Internal.SnippetManager.GetSnippet(manager, None(), None(), Text("gpl3"));
 		Assert.Equal("GPLv3 or later", Internal.Snippet.GetName(snippet).ConvertToString());
 	}
+
+	[DllImport("libgobject-2.0.so.0")] static extern IntPtr g_object_new(nuint type, IntPtr end);
+
+	[Fact]
+	public void ManagerFindsASnippetOnItsSearchPath()
+	{
+		var dir = System.IO.Directory.CreateTempSubdirectory().FullName;
+		System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "own.snippets"),
+			"<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<snippets _group=\"Own\">\n  <snippet _name=\"Greeting\" trigger=\"hello\">\n    <text languages=\"c\"><![CDATA[Hello ${1:World}]]></text>\n  </snippet>\n</snippets>\n");
+		var manager = g_object_new(Internal.SnippetManager.GetGType(), IntPtr.Zero);
+
+		Internal.SnippetManager.SetSearchPath(manager, Utf8StringArrayNullTerminatedOwnedHandle.Create(new[] { dir }));
+
+		Assert.Equal(new[] { dir }, Internal.SnippetManager.GetSearchPath(manager).ConvertToStringArray());
+		var snippet = Internal.SnippetManager.GetSnippet(manager, None(), None(), Text("hello"));
+		Assert.Equal("Greeting", Internal.Snippet.GetName(snippet).ConvertToString());
+		System.IO.Directory.Delete(dir, true);
+	}
 }

@@ -23,7 +23,17 @@ namespace GtkSource.Internal {
 		/// Returned as an owned GVariant handle, so releasing that handle drops the reference.
 		/// </summary>
 		[DllImport ("GtkSource", EntryPoint="gtk_source_space_drawer_get_matrix")]
-		public static extern GLib.Internal.VariantOwnedHandle GetMatrix(System.IntPtr drawer);
+		static extern GLib.Internal.VariantOwnedHandle GetFloatingMatrix(System.IntPtr drawer);
+
+		/// <summary>
+		/// The native matrix comes back floating: sinking it gives the owned handle its reference.
+		/// </summary>
+		public static GLib.Internal.VariantOwnedHandle GetMatrix(System.IntPtr drawer)
+		{
+			var matrix = GetFloatingMatrix(drawer);
+			GLib.Internal.Variant.RefSink(matrix);
+			return matrix;
+		}
 
 		/// <summary>
 		/// Both locations and the result are flag sets, so several bits can be set at once.

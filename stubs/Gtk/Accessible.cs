@@ -94,7 +94,7 @@ namespace Gtk.Internal
 		public static extern void Announce(IntPtr self, NonNullableUtf8StringHandle message, AccessibleAnnouncementPriority priority);
 
 		[DllImport(Libs.Gtk, EntryPoint = "gtk_accessible_get_accessible_id")]
-		public static extern NullableUtf8StringUnownedHandle GetAccessibleId(IntPtr self);
+		public static extern NullableUtf8StringOwnedHandle GetAccessibleId(IntPtr self);
 
 		[DllImport(Libs.Gtk, EntryPoint = "gtk_accessible_get_accessible_parent")]
 		public static extern IntPtr GetAccessibleParent(IntPtr self);

@@ -33,6 +33,17 @@ namespace GLib.Internal
 
 		public Utf8StringArrayNullTerminatedOwnedHandle() : base(true) { }
 
+		public static Utf8StringArrayNullTerminatedOwnedHandle Create(string[] values)
+		{
+			var array = Functions.MallocN((nuint) values.Length + 1, (nuint) IntPtr.Size);
+			for (var i = 0; i < values.Length; i++)
+				Marshal.WriteIntPtr(array, i * IntPtr.Size, Utf8.Copy(values[i]));
+			Marshal.WriteIntPtr(array, values.Length * IntPtr.Size, IntPtr.Zero);
+			var result = new Utf8StringArrayNullTerminatedOwnedHandle();
+			result.SetHandle(array);
+			return result;
+		}
+
 		protected override bool ReleaseHandle()
 		{
 			StrFreeV(handle);

@@ -1,5 +1,5 @@
 // Stand-in for the managed GObject runtime: handles for GVariant, released with g_variant_unref
-// from libglib.
+// from libglib, and g_variant_ref_sink for a variant that comes back floating.
 using System;
 using System.Runtime.InteropServices;
 
@@ -23,5 +23,11 @@ namespace GLib.Internal
 			VariantUnref(handle);
 			return true;
 		}
+	}
+
+	public static class Variant
+	{
+		[DllImport(Libs.GLib, EntryPoint = "g_variant_ref_sink")]
+		public static extern IntPtr RefSink(VariantHandle value);
 	}
 }
