@@ -77,7 +77,7 @@ public class File : GObject.Object, GObject.GTypeProvider, GObject.InstanceFacto
 
 	public CompressionType GetCompressionType() => Internal.File.GetCompressionType(Handle.DangerousGetHandle());
 
-	public Encoding? GetEncoding() => Internal.File.GetEncoding(Handle.DangerousGetHandle()) is { IsInvalid: false } encoding ? new Encoding(encoding.OwnedCopy()) : null;
+	public Encoding GetEncoding() => new Encoding(Internal.File.GetEncoding(Handle.DangerousGetHandle()).OwnedCopy());
 
 	/// <summary>
 	/// Passing false means the wrapper takes no ownership, and the reference stays with this file.

@@ -1,5 +1,3 @@
-using System;
-
 namespace GtkSource
 {
 	/// <summary>
@@ -12,22 +10,9 @@ namespace GtkSource
 		{
 		}
 
-		[Obsolete("Regular C# constructors on native classes will be removed in a future version. Please see the linked documentation for more details. It contains scenarios and possible solutions to prepare for the upcoming changes.", DiagnosticId = "GirCore1007", UrlFormat = "https://gircore.github.io/docs/integration/diagnostic/1007.html")]
-		public View(params GObject.ConstructArgument[] constructArguments) : this(CreateLegacy(constructArguments))
-		{
-		}
-
-		[Obsolete("This constructor is a workaround to keep legacy APIs alive. Do not use it.")]
-		protected View(GObject.CreationData data) : base(data) { }
-
 		public static new View NewWithProperties(GObject.ConstructArgument[] constructArguments)
 		{
 			return CreateInstance(GObject.Internal.Object.NewWithProperties(View.GetGType(), constructArguments));
-		}
-
-		public static new View NewFromPointer(nint ptr, bool ownsHandle)
-		{
-			return GObject.Internal.InstanceWrapper.WrapHandle<View>(ptr, ownsHandle);
 		}
 
 		/// <summary>
@@ -41,23 +26,6 @@ namespace GtkSource
 			GObject.Internal.Object.RefSink(ptr);
 			GObject.Internal.Object.Unref(ptr);
 			return result;
-		}
-
-		static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
-		{
-			var handle = new Internal.ViewHandle(GObject.Internal.Object.NewWithProperties(View.GetGType(), arguments));
-
-			return new GObject.CreationData
-			{
-				Handle = handle,
-				Setup = (GObject.Object obj) =>
-				{
-					GObject.Internal.InstanceCache.AddToggleRef(obj);
-					var ptr = obj.Handle.DangerousGetHandle();
-					GObject.Internal.Object.RefSink(ptr);
-					GObject.Internal.Object.Unref(ptr);
-				}
-			};
 		}
 
 		public new static GObject.Type GetGType() => Internal.View.GetGType();

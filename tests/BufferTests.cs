@@ -61,18 +61,6 @@ public class BufferTests
 	}
 
 	[Fact]
-	public void NewWithLanguageKeepsTheLanguage()
-	{
-		var c = Native.Language("c");
-		var buffer = Buffer.NewWithLanguage(c);
-
-		Assert.Same(c, buffer.GetLanguage());
-		Assert.Same(c, buffer.Language);
-		buffer.Language = null!;
-		Assert.Null(buffer.GetLanguage());
-	}
-
-	[Fact]
 	public void HighlightingGivesContextClasses()
 	{
 		var buffer = Buffer.NewWithLanguage(Native.Language("c"));

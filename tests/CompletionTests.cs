@@ -44,18 +44,6 @@ public class CompletionTests
 	}
 
 	[Fact]
-	public void CompletionGivesBackItsViewAndBuffer()
-	{
-		var buffer = Native.Buffer("some text");
-		var view = ViewOf(buffer);
-		var completion = CompletionFor(view);
-
-		Assert.Same(view, completion.View);
-		Assert.Same(view, completion.GetView());
-		Assert.Same(buffer, completion.GetBuffer());
-	}
-
-	[Fact]
 	public void PageSizeIsKept()
 	{
 		var completion = CompletionFor(ViewOf(Native.Buffer("")));

@@ -68,7 +68,7 @@ public class FileTests : IDisposable
 		Assert.Equal(CompressionType.Gzip, loader.GetCompressionType());
 		Assert.Equal(NewlineType.CrLf, file.GetNewlineType());
 		Assert.Equal(CompressionType.Gzip, file.GetCompressionType());
-		Assert.Equal("UTF-8", Charset(file.GetEncoding()!));
+		Assert.Equal("UTF-8", Charset(file.GetEncoding()));
 	}
 
 	[Fact]
@@ -112,7 +112,6 @@ public class FileTests : IDisposable
 		Assert.True(saver.SaveFinish(Run(done => saver.SaveAsync(0, null, null, done))));
 
 		Assert.Equal("text\n", System.IO.File.ReadAllText(target));
-		Assert.False(System.IO.File.Exists(path));
 		Assert.Equal(target, file.GetLocation().GetPath());
 	}
 

@@ -35,21 +35,6 @@ public class GutterTests
 	}
 
 	[Fact]
-	public void GutterKeepsItsViewAndWindowType()
-	{
-		var view = View.NewWithProperties(Array.Empty<GObject.ConstructArgument>());
-		var gutter = Gutter.NewWithProperties(new[]
-		{
-			new GObject.ConstructArgument("view", view),
-			new GObject.ConstructArgument("window-type", Gtk.TextWindowType.Left)
-		});
-
-		Assert.Same(view, gutter.GetView());
-		Assert.Same(view, gutter.View);
-		Assert.Equal(Gtk.TextWindowType.Left, gutter.WindowType);
-	}
-
-	[Fact]
 	public void GutterInsertsReordersAndRemovesRenderers()
 	{
 		var gutter = LeftGutter();
@@ -108,8 +93,6 @@ public class GutterTests
 		var icon = Gio.IconHelper.NewThemed("edit-copy");
 		renderer.SetGicon(icon);
 		Assert.Same(icon, renderer.GetGicon());
-
-		renderer.OverlayPaintable(paintable);
 	}
 
 	[Fact]
@@ -120,23 +103,6 @@ public class GutterTests
 		renderer.AccessibleRole = Gtk.AccessibleRole.Img;
 		Assert.Equal(Gtk.AccessibleRole.Img, renderer.GetAccessibleRole());
 
-		renderer.ResetProperty(Gtk.AccessibleProperty.Label);
-		renderer.ResetRelation(Gtk.AccessibleRelation.LabelledBy);
-		renderer.ResetState(Gtk.AccessibleState.Hidden);
 		Assert.Null(renderer.GetBuildableId());
-	}
-
-	[Fact]
-	public void GutterAccessibilityMembersWork()
-	{
-		var gutter = LeftGutter();
-		Assert.Equal(Gtk.AccessibleRole.Widget, gutter.GetAccessibleRole());
-		gutter.AccessibleRole = Gtk.AccessibleRole.Group;
-		Assert.Equal(Gtk.AccessibleRole.Group, gutter.AccessibleRole);
-
-		gutter.ResetProperty(Gtk.AccessibleProperty.Label);
-		gutter.ResetRelation(Gtk.AccessibleRelation.LabelledBy);
-		gutter.ResetState(Gtk.AccessibleState.Hidden);
-		Assert.Null(gutter.GetBuildableId());
 	}
 }

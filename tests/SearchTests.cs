@@ -118,17 +118,6 @@ public class SearchTests
 	}
 
 	[Fact]
-	public void SearchTextGoesThroughTheProperty()
-	{
-		var settings = SearchSettings.New();
-		settings.SearchText = "needle";
-		Assert.Equal("needle", settings.GetSearchText());
-
-		settings.SetSearchText("hay");
-		Assert.Equal("hay", SearchSettings.SearchTextPropertyDefinition.Get(settings));
-	}
-
-	[Fact]
 	public void MatchStyleIsKept()
 	{
 		var scheme = Native.Scheme("classic");

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace GtkSource.Internal {
 	/// <summary>
@@ -8,13 +7,6 @@ namespace GtkSource.Internal {
 	public class AnnotationsClassOwnedHandle : AnnotationsClassHandle
 	{
 		public AnnotationsClassOwnedHandle (IntPtr ptr) : base (true) => SetHandle (ptr);
-
-		public static AnnotationsClassOwnedHandle Create ()
-		{
-			var ptr = GLib.Functions.Malloc ((nuint) Marshal.SizeOf<AnnotationsClassData> ());
-			Marshal.StructureToPtr (new AnnotationsClassData (), ptr, false);
-			return new AnnotationsClassOwnedHandle (ptr);
-		}
 
 		protected override bool ReleaseHandle ()
 		{

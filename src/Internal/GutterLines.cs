@@ -45,7 +45,7 @@ namespace GtkSource.Internal {
 		/// measured. This call needs the library release named in the Version attribute.
 		/// </summary>
 		[DllImport("GtkSource", EntryPoint = "gtk_source_gutter_lines_get_line_extent")]
-		[Version("5.18")]
+		[GtkSource.Version("5.18")]
 		public static extern void GetLineExtent(IntPtr lines, uint line, GtkSource.GutterRendererAlignmentMode mode, out double y, out double height);
 
 		[DllImport("GtkSource", EntryPoint = "gtk_source_gutter_lines_get_line_yrange")]
@@ -59,7 +59,7 @@ namespace GtkSource.Internal {
 		/// release named in the Version attribute.
 		/// </summary>
 		[DllImport("GtkSource", EntryPoint = "gtk_source_gutter_lines_has_any_class")]
-		[Version("5.6")]
+		[GtkSource.Version("5.6")]
 		public static extern bool HasAnyClass(IntPtr lines, uint line);
 
 		[DllImport("GtkSource", EntryPoint = "gtk_source_gutter_lines_has_class")]

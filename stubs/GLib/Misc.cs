@@ -17,8 +17,7 @@ namespace GLib
 	[AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
 	public sealed class VersionAttribute : Attribute
 	{
-		public string Version { get; }
-		public VersionAttribute(string version) => Version = version;
+		public VersionAttribute(string version) { }
 	}
 
 	public static class UnhandledException

@@ -34,7 +34,6 @@ namespace Gtk
 		[DllImport(Libs.Gtk)] static extern nuint gtk_text_view_get_type();
 
 		protected TextView(Internal.TextViewHandle handle) : base(handle) { }
-		protected TextView(GObject.CreationData data) : base(data) { }
 
 		public static new GObject.Type GetGType() => gtk_text_view_get_type();
 
