@@ -1,8 +1,12 @@
+using System.Runtime.InteropServices;
+
 namespace GtkSource.Tests;
 
 public class FunctionsTests
 {
 	public FunctionsTests() => Native.Init();
+
+	[DllImport("libglib-2.0.so.0")] static extern uint g_quark_from_string(string name);
 
 	[Fact]
 	public void VersionCallsAgree()
@@ -14,6 +18,13 @@ public class FunctionsTests
 		Assert.Equal(5u, major);
 		Assert.True(Functions.CheckVersion(major, minor, micro));
 		Assert.False(Functions.CheckVersion(major, minor, micro + 1));
+	}
+
+	[Fact]
+	public void ErrorQuarksAreTheNativeDomains()
+	{
+		Assert.Equal(g_quark_from_string("gtk-source-file-loader-error"), Functions.FileLoaderErrorQuark().Value);
+		Assert.Equal(g_quark_from_string("gtk-source-file-saver-error"), Functions.FileSaverErrorQuark().Value);
 	}
 
 	[Fact]
