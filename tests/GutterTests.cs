@@ -139,4 +139,37 @@ public class GutterTests
 		gutter.ResetState(Gtk.AccessibleState.Hidden);
 		Assert.Null(gutter.GetBuildableId());
 	}
+
+	[DllImport("libgtksourceview-5.so.0")] static extern IntPtr gtk_source_view_get_gutter(IntPtr view, Gtk.TextWindowType windowType);
+	[DllImport("libgtk-4.so.1")] static extern IntPtr gtk_window_new();
+	[DllImport("libgtk-4.so.1")] static extern void gtk_window_set_child(IntPtr window, IntPtr child);
+	[DllImport("libgtk-4.so.1")] static extern void gtk_window_present(IntPtr window);
+	[DllImport("libgtk-4.so.1")] static extern void gtk_window_destroy(IntPtr window);
+
+	[Fact]
+	public void DrawnLinesSpanTheBufferAndCarryClasses()
+	{
+		var view = View.NewWithProperties(new[] { new GObject.ConstructArgument("buffer", Native.Buffer("one\ntwo\nthree")) });
+		var renderer = GutterRendererText.New();
+		gtk_widget_set_size_request(Ptr(renderer), 10, 10);
+		Gutter.NewFromPointer(gtk_source_view_get_gutter(Ptr(view), Gtk.TextWindowType.Left), false).Insert(renderer, 0);
+		(uint First, uint Last, bool Added, bool Removed)? seen = null;
+		new GObject.Signal<GutterRenderer, GObject.SignalArgs>("query-data", "OnQueryData").Connect(renderer, (_, args) =>
+		{
+			// The lines object lives only while the frame is drawn, so it is read here.
+			var lines = GObject.SignalArgs.Extract<GutterLines>(args.Args[1]);
+			lines.AddClass(1, "marked");
+			var added = lines.HasClass(1, "marked");
+			lines.RemoveClass(1, "marked");
+			seen ??= (lines.GetFirst(), lines.GetLast(), added, !lines.HasClass(1, "marked"));
+		});
+		var window = gtk_window_new();
+		gtk_window_set_child(window, Ptr(view));
+		gtk_window_present(window);
+
+		Native.RunUntil(() => seen != null);
+		gtk_window_destroy(window);
+
+		Assert.Equal((0u, 2u, true, true), seen);
+	}
 }
