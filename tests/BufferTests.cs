@@ -1,10 +1,19 @@
+using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 
 namespace GtkSource.Tests;
 
 public class BufferTests
 {
 	public BufferTests() => Native.Init();
+
+	[StructLayout(LayoutKind.Sequential)]
+	struct Rgba { public float Red, Green, Blue, Alpha; }
+
+	[DllImport("libgtk-4.so.1")] static extern IntPtr gtk_text_tag_new(string? name);
+	[DllImport("libgobject-2.0.so.0")] static extern void g_object_get(IntPtr obj, string name, out IntPtr value, IntPtr end);
+	[DllImport("libgtk-4.so.1")] static extern void gdk_rgba_free(IntPtr rgba);
 
 	[Fact]
 	public void ChangeCaseConvertsARange()
@@ -118,5 +127,32 @@ public class BufferTests
 		var style = Internal.Style.Copy(Internal.StyleScheme.GetStyle(scheme.Handle.DangerousGetHandle(), styleId));
 		Assert.NotEqual(System.IntPtr.Zero, style);
 		GObject.Internal.Object.Unref(style);
+	}
+
+	[Fact]
+	public void StyleColoursATag()
+	{
+		var scheme = Native.Scheme("classic");
+		using var styleId = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create("def:comment");
+		var tag = gtk_text_tag_new(null);
+
+		Internal.Style.Apply(Internal.StyleScheme.GetStyle(scheme.Handle.DangerousGetHandle(), styleId), tag);
+		g_object_get(tag, "foreground-rgba", out var rgba, IntPtr.Zero);
+		var colour = Marshal.PtrToStructure<Rgba>(rgba);
+		gdk_rgba_free(rgba);
+		GObject.Internal.Object.Unref(tag);
+
+		Assert.Equal((0f, 0f, 1f), (colour.Red, colour.Green, colour.Blue)); // classic.xml: def:comment is blue
+	}
+
+	[Fact]
+	public void ChooserButtonKeepsItsScheme()
+	{
+		var scheme = Native.Scheme("classic").Handle.DangerousGetHandle();
+		var button = GObject.Internal.Object.RefSink(Internal.StyleSchemeChooserButton.New());
+
+		Internal.StyleSchemeChooser.SetStyleScheme(button, scheme);
+		Assert.Equal(scheme, Internal.StyleSchemeChooser.GetStyleScheme(button));
+		GObject.Internal.Object.Unref(button);
 	}
 }
