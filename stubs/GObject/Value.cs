@@ -7,7 +7,7 @@ using GLib.Internal;
 
 namespace GObject
 {
-	public sealed unsafe class Value : IDisposable
+	public sealed unsafe class Value
 	{
 		internal const int Size = 24;
 		const nuint TypeInterface = 2 << 2, TypeBoolean = 5 << 2, TypeInt = 6 << 2, TypeUInt = 7 << 2,
@@ -41,7 +41,7 @@ namespace GObject
 		[DllImport(Libs.GObject)] static extern void g_object_set_property(IntPtr obj, NonNullableUtf8StringHandle name, IntPtr value);
 		[DllImport(Libs.GLib)] static extern IntPtr g_malloc0(nuint size);
 
-		IntPtr ptr;
+		readonly IntPtr ptr;
 
 		/// <summary>A copy of a native GValue that lives as long as this object.</summary>
 		internal Value(IntPtr source)
@@ -51,21 +51,10 @@ namespace GObject
 			g_value_copy(source, ptr);
 		}
 
-		~Value() => Free();
-
-		public void Dispose()
+		~Value()
 		{
-			Free();
-			GC.SuppressFinalize(this);
-		}
-
-		void Free()
-		{
-			if (ptr == IntPtr.Zero)
-				return;
 			g_value_unset(ptr);
 			GLib.Functions.Free(ptr);
-			ptr = IntPtr.Zero;
 		}
 
 		internal object? Get(System.Type type) => Get(ptr, type);

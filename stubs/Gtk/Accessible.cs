@@ -45,40 +45,159 @@ namespace Gtk
 		}
 	}
 
-	/// <summary>GtkAccessibleRole; only the values in use are named.</summary>
 	public enum AccessibleRole
 	{
+		Alert = 0,
+		AlertDialog = 1,
+		Banner = 2,
+		Button = 3,
+		Caption = 4,
+		Cell = 5,
+		Checkbox = 6,
+		ColumnHeader = 7,
+		ComboBox = 8,
+		Command = 9,
+		Composite = 10,
+		Dialog = 11,
+		Document = 12,
+		Feed = 13,
+		Form = 14,
+		Generic = 15,
+		Grid = 16,
+		GridCell = 17,
 		Group = 18,
+		Heading = 19,
 		Img = 20,
-		Widget = 76
+		Input = 21,
+		Label = 22,
+		Landmark = 23,
+		Legend = 24,
+		Link = 25,
+		List = 26,
+		ListBox = 27,
+		ListItem = 28,
+		Log = 29,
+		Main = 30,
+		Marquee = 31,
+		Math = 32,
+		Meter = 33,
+		Menu = 34,
+		MenuBar = 35,
+		MenuItem = 36,
+		MenuItemCheckbox = 37,
+		MenuItemRadio = 38,
+		Navigation = 39,
+		None = 40,
+		Note = 41,
+		Option = 42,
+		Presentation = 43,
+		ProgressBar = 44,
+		Radio = 45,
+		RadioGroup = 46,
+		Range = 47,
+		Region = 48,
+		Row = 49,
+		RowGroup = 50,
+		RowHeader = 51,
+		Scrollbar = 52,
+		Search = 53,
+		SearchBox = 54,
+		Section = 55,
+		SectionHead = 56,
+		Select = 57,
+		Separator = 58,
+		Slider = 59,
+		SpinButton = 60,
+		Status = 61,
+		Structure = 62,
+		Switch = 63,
+		Tab = 64,
+		Table = 65,
+		TabList = 66,
+		TabPanel = 67,
+		TextBox = 68,
+		Time = 69,
+		Timer = 70,
+		Toolbar = 71,
+		Tooltip = 72,
+		Tree = 73,
+		TreeGrid = 74,
+		TreeItem = 75,
+		Widget = 76,
+		Window = 77
 	}
 
-	/// <summary>GtkAccessibleProperty; only the values in use are named.</summary>
 	public enum AccessibleProperty
 	{
-		Label = 4
+		Autocomplete = 0,
+		Description = 1,
+		HasPopup = 2,
+		KeyShortcuts = 3,
+		Label = 4,
+		Level = 5,
+		Modal = 6,
+		MultiLine = 7,
+		MultiSelectable = 8,
+		Orientation = 9,
+		Placeholder = 10,
+		ReadOnly = 11,
+		Required = 12,
+		RoleDescription = 13,
+		Sort = 14,
+		ValueMax = 15,
+		ValueMin = 16,
+		ValueNow = 17,
+		ValueText = 18
 	}
 
-	/// <summary>GtkAccessibleRelation; only the values in use are named.</summary>
 	public enum AccessibleRelation
 	{
-		LabelledBy = 10
+		ActiveDescendant = 0,
+		ColCount = 1,
+		ColIndex = 2,
+		ColIndexText = 3,
+		ColSpan = 4,
+		Controls = 5,
+		DescribedBy = 6,
+		Details = 7,
+		ErrorMessage = 8,
+		FlowTo = 9,
+		LabelledBy = 10,
+		Owns = 11,
+		PosInSet = 12,
+		RowCount = 13,
+		RowIndex = 14,
+		RowIndexText = 15,
+		RowSpan = 16,
+		SetSize = 17
 	}
 
-	/// <summary>GtkAccessibleState; only the values in use are named.</summary>
 	public enum AccessibleState
 	{
-		Hidden = 4
+		Busy = 0,
+		Checked = 1,
+		Disabled = 2,
+		Expanded = 3,
+		Hidden = 4,
+		Invalid = 5,
+		Pressed = 6,
+		Selected = 7
 	}
 
-	/// <summary>GtkAccessiblePlatformState (GTK 4.10); no value is named in use.</summary>
+	/// <summary>GtkAccessiblePlatformState, from GTK 4.10.</summary>
 	public enum AccessiblePlatformState
 	{
+		Focusable = 0,
+		Focused = 1,
+		Active = 2
 	}
 
-	/// <summary>GtkAccessibleAnnouncementPriority (GTK 4.14); no value is named in use.</summary>
+	/// <summary>GtkAccessibleAnnouncementPriority, from GTK 4.14.</summary>
 	public enum AccessibleAnnouncementPriority
 	{
+		Low = 0,
+		Medium = 1,
+		High = 2
 	}
 }
 

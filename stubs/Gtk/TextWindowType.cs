@@ -1,9 +1,13 @@
 // Stand-in for the managed GObject runtime: GtkTextWindowType, the areas of a GtkTextView.
 namespace Gtk
 {
-	/// <summary>GtkTextWindowType; only the values in use are named.</summary>
 	public enum TextWindowType
 	{
-		Left = 3
+		Widget = 1,
+		Text = 2,
+		Left = 3,
+		Right = 4,
+		Top = 5,
+		Bottom = 6
 	}
 }

@@ -12,30 +12,15 @@ namespace Gtk
 		public static extern void Init();
 	}
 
-	public class Widget : GObject.Object, GObject.GTypeProvider, GObject.InstanceFactory
+	public class Widget : GObject.Object
 	{
-		[DllImport(Libs.Gtk)] static extern nuint gtk_widget_get_type();
-
 		protected Widget(Internal.WidgetHandle handle) : base(handle) { }
 		protected Widget(GObject.CreationData data) : base(data) { }
-
-		public static GObject.Type GetGType() => gtk_widget_get_type();
-
-		static object GObject.InstanceFactory.Create(IntPtr ptr, bool ownsHandle)
-		{
-			var result = new Widget(new Internal.WidgetHandle(ptr));
-			GObject.Internal.InstanceCache.AddToggleRef(result);
-			return result;
-		}
 	}
 
-	public class TextView : Widget, GObject.GTypeProvider, GObject.InstanceFactory
+	public class TextView : Widget, GObject.InstanceFactory
 	{
-		[DllImport(Libs.Gtk)] static extern nuint gtk_text_view_get_type();
-
 		protected TextView(Internal.TextViewHandle handle) : base(handle) { }
-
-		public static new GObject.Type GetGType() => gtk_text_view_get_type();
 
 		static object GObject.InstanceFactory.Create(IntPtr ptr, bool ownsHandle)
 		{

@@ -41,7 +41,6 @@ namespace GLib.Internal
 	public class NonNullableUtf8StringUnownedHandle : NonNullableUtf8StringHandle
 	{
 		public NonNullableUtf8StringUnownedHandle() : base(false) { }
-		public NonNullableUtf8StringUnownedHandle(IntPtr ptr) : base(false) => SetHandle(ptr);
 		protected override bool ReleaseHandle() => true;
 	}
 
@@ -67,7 +66,6 @@ namespace GLib.Internal
 	public class NullableUtf8StringUnownedHandle : NullableUtf8StringHandle
 	{
 		public NullableUtf8StringUnownedHandle() : base(false) { }
-		public NullableUtf8StringUnownedHandle(IntPtr ptr) : base(false) => SetHandle(ptr);
 		protected override bool ReleaseHandle() => true;
 	}
 }
