@@ -449,10 +449,10 @@ public class GutterRendererPixbuf : GtkSource.GutterRenderer,Gtk.Accessible,GObj
     /// <returns>
     /// the icon
     /// </returns>
-    public Gio.Icon GetGicon()
+    public Gio.Icon? GetGicon()
     {
         // Call native
-        return GObject.Internal.InstanceWrapper.WrapHandle<Gio.IconHelper>(Internal.GutterRendererPixbuf.GetGicon(Handle.DangerousGetHandle ()), false);
+        return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gio.IconHelper>(Internal.GutterRendererPixbuf.GetGicon(Handle.DangerousGetHandle ()), false);
     }
 
     /// <summary>

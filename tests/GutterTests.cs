@@ -78,6 +78,7 @@ public class GutterTests
 	{
 		var renderer = GutterRendererPixbuf.New();
 		Assert.Null(renderer.GetPixbuf());
+		Assert.Null(renderer.GetGicon());
 
 		var pixbuf = GdkPixbuf.Pixbuf.New(true, 16, 16);
 		renderer.SetPixbuf(pixbuf);

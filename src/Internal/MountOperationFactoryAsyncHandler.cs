@@ -15,12 +15,13 @@ namespace GtkSource.Internal {
 				try {
 					var file_wrapper = (GtkSource.File) GObject.Internal.InstanceWrapper.WrapHandle<GtkSource.File> (file, false);
 					var class_callback = managedCallback (file_wrapper, userdata);
-					// Frees the pin after one call, so the callback is single-use.
-					gch.Free();
 					return class_callback.Handle.DangerousGetHandle();
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise (e);
 					throw;
+				} finally {
+					// Frees the pin after one call, so the callback is single-use.
+					gch.Free();
 				}
 			};
 		}

@@ -4,7 +4,7 @@ namespace GtkSource.Internal {
 
 	/// <summary>
 	/// Adapter for a callback invoked once. The GCHandle keeps it reachable until that call, which
-	/// frees the handle. Exceptions go to GLib.UnhandledException and are rethrown.
+	/// frees the handle, also when it throws. Exceptions go to GLib.UnhandledException and are rethrown.
 	/// </summary>
 	public class SchedulerCallbackAsyncHandler
 	{
@@ -22,11 +22,12 @@ namespace GtkSource.Internal {
 			{
 				try {
 					var __result = managedCallback (deadline);
-					gch.Free ();
 					return __result;
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise (e);
 					throw;
+				} finally {
+					gch.Free ();
 				}
 			}
 			;
