@@ -45,9 +45,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static bool GetBounds(IntPtr region, Gtk.Internal.TextIterHandle start, Gtk.Internal.TextIterHandle end)
 	{
-		var raw_ret = gtk_source_region_get_bounds(region, start, end);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_region_get_bounds(region, start, end);
 	}
 	
 	[DllImport("GtkSource")]
@@ -55,9 +53,7 @@ namespace GtkSource.Internal
 	
 	public static IntPtr GetBuffer(IntPtr region)
 	{
-		var raw_ret = gtk_source_region_get_buffer(region);
-		IntPtr ret = raw_ret;
-		return ret;
+		return gtk_source_region_get_buffer(region);
 	}
 	
 	[DllImport("GtkSource")]
@@ -80,9 +76,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static IntPtr IntersectRegion(IntPtr region1, IntPtr region2)
 	{
-		var raw_ret = gtk_source_region_intersect_region(region1, region2);
-		IntPtr ret = raw_ret;
-		return ret;
+		return gtk_source_region_intersect_region(region1, region2);
 	}
 	
 	[DllImport("GtkSource")]
@@ -90,9 +84,7 @@ namespace GtkSource.Internal
 	
 	public static IntPtr IntersectSubregion(IntPtr region, Gtk.Internal.TextIterHandle start, Gtk.Internal.TextIterHandle end)
 	{
-		var raw_ret = gtk_source_region_intersect_subregion(region, start, end);
-		IntPtr ret = raw_ret;
-		return ret;
+		return gtk_source_region_intersect_subregion(region, start, end);
 	}
 	
 	[DllImport("GtkSource")]
@@ -100,9 +92,7 @@ namespace GtkSource.Internal
 	
 	public static bool IsEmpty(IntPtr region)
 	{
-		var raw_ret = gtk_source_region_is_empty(region);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_region_is_empty(region);
 	}
 	
 	[DllImport("GtkSource")]
@@ -130,9 +120,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static GLib.Internal.NullableUtf8StringOwnedHandle ToString(IntPtr region)
 	{
-		var raw_ret = gtk_source_region_to_string(region);
-		GLib.Internal.NullableUtf8StringOwnedHandle ret = raw_ret;
-		return ret;
+		return gtk_source_region_to_string(region);
 	}
 	
 	[DllImport("GtkSource")]
@@ -143,9 +131,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static IntPtr New(IntPtr buffer)
 	{
-		var raw_ret = gtk_source_region_new(buffer);
-		IntPtr ret = raw_ret;
-		return ret;
+		return gtk_source_region_new(buffer);
 	}
 	}
 }

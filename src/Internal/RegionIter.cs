@@ -13,9 +13,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static bool GetSubregion(GtkSource.Internal.RegionIterHandle iter, Gtk.Internal.TextIterHandle start, Gtk.Internal.TextIterHandle end)
 	{
-		var raw_ret = gtk_source_region_iter_get_subregion(iter, start, end);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_region_iter_get_subregion(iter, start, end);
 	}
 	
 	[DllImport("GtkSource")]
@@ -26,9 +24,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static bool IsEnd(GtkSource.Internal.RegionIterHandle iter)
 	{
-		var raw_ret = gtk_source_region_iter_is_end(iter);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_region_iter_is_end(iter);
 	}
 	
 	[DllImport("GtkSource")]
@@ -39,9 +35,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static bool Next(GtkSource.Internal.RegionIterHandle iter)
 	{
-		var raw_ret = gtk_source_region_iter_next(iter);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_region_iter_next(iter);
 	}
 	}
 }

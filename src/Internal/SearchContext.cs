@@ -23,9 +23,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static bool Backward(IntPtr search, Gtk.Internal.TextIterHandle iter, Gtk.Internal.TextIterHandle matchStart, Gtk.Internal.TextIterHandle matchEnd, out bool hasWrappedAround)
 	{
-		var raw_ret = gtk_source_search_context_backward(search, iter, matchStart, matchEnd, out hasWrappedAround);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_backward(search, iter, matchStart, matchEnd, out hasWrappedAround);
 	}
 	
 	[DllImport("GtkSource")]
@@ -49,9 +47,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static bool BackwardFinish(IntPtr search, IntPtr result, Gtk.Internal.TextIterHandle matchStart, Gtk.Internal.TextIterHandle matchEnd, out bool hasWrappedAround, out GLib.Internal.ErrorOwnedHandle error)
 	{
-		var raw_ret = gtk_source_search_context_backward_finish(search, result, matchStart, matchEnd, out hasWrappedAround, out error);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_backward_finish(search, result, matchStart, matchEnd, out hasWrappedAround, out error);
 	}
 	
 	[DllImport("GtkSource")]
@@ -62,9 +58,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static bool Forward(IntPtr search, Gtk.Internal.TextIterHandle iter, Gtk.Internal.TextIterHandle matchStart, Gtk.Internal.TextIterHandle matchEnd, out bool hasWrappedAround)
 	{
-		var raw_ret = gtk_source_search_context_forward(search, iter, matchStart, matchEnd, out hasWrappedAround);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_forward(search, iter, matchStart, matchEnd, out hasWrappedAround);
 	}
 	
 	[DllImport("GtkSource")]
@@ -83,9 +77,7 @@ namespace GtkSource.Internal
 	
 	public static bool ForwardFinish(IntPtr search, IntPtr result, Gtk.Internal.TextIterHandle matchStart, Gtk.Internal.TextIterHandle matchEnd, out bool hasWrappedAround, out GLib.Internal.ErrorOwnedHandle error)
 	{
-		var raw_ret = gtk_source_search_context_forward_finish(search, result, matchStart, matchEnd, out hasWrappedAround, out error);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_forward_finish(search, result, matchStart, matchEnd, out hasWrappedAround, out error);
 	}
 	
 	[DllImport("GtkSource")]
@@ -96,9 +88,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static IntPtr GetBuffer(IntPtr search)
 	{
-		var raw_ret = gtk_source_search_context_get_buffer(search);
-		IntPtr ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_get_buffer(search);
 	}
 	
 	[DllImport("GtkSource")]
@@ -106,9 +96,7 @@ namespace GtkSource.Internal
 	
 	public static bool GetHighlight(IntPtr search)
 	{
-		var raw_ret = gtk_source_search_context_get_highlight(search);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_get_highlight(search);
 	}
 	
 	[DllImport("GtkSource")]
@@ -119,9 +107,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static IntPtr GetMatchStyle(IntPtr search)
 	{
-		var raw_ret = gtk_source_search_context_get_match_style(search);
-		IntPtr ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_get_match_style(search);
 	}
 	
 	[DllImport("GtkSource")]
@@ -133,9 +119,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static int GetOccurrencePosition(IntPtr search, Gtk.Internal.TextIterHandle matchStart, Gtk.Internal.TextIterHandle matchEnd)
 	{
-		var raw_ret = gtk_source_search_context_get_occurrence_position(search, matchStart, matchEnd);
-		int ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_get_occurrence_position(search, matchStart, matchEnd);
 	}
 	
 	[DllImport("GtkSource")]
@@ -147,9 +131,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static int GetOccurrencesCount(IntPtr search)
 	{
-		var raw_ret = gtk_source_search_context_get_occurrences_count(search);
-		int ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_get_occurrences_count(search);
 	}
 	
 	[DllImport("GtkSource")]
@@ -161,9 +143,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static GLib.Internal.ErrorOwnedHandle GetRegexError(IntPtr search)
 	{
-		var raw_ret = gtk_source_search_context_get_regex_error(search);
-		GLib.Internal.ErrorOwnedHandle ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_get_regex_error(search);
 	}
 	
 	[DllImport("GtkSource")]
@@ -174,9 +154,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static IntPtr GetSettings(IntPtr search)
 	{
-		var raw_ret = gtk_source_search_context_get_settings(search);
-		IntPtr ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_get_settings(search);
 	}
 	
 	[DllImport("GtkSource")]
@@ -189,9 +167,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static bool Replace(IntPtr search, Gtk.Internal.TextIterHandle matchStart, Gtk.Internal.TextIterHandle matchEnd, GLib.Internal.NonNullableUtf8StringHandle replace, int replaceLength, out GLib.Internal.ErrorOwnedHandle error)
 	{
-		var raw_ret = gtk_source_search_context_replace(search, matchStart, matchEnd, replace, replaceLength, out error);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_replace(search, matchStart, matchEnd, replace, replaceLength, out error);
 	}
 	
 	[DllImport("GtkSource")]
@@ -203,9 +179,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static uint ReplaceAll(IntPtr search, GLib.Internal.NonNullableUtf8StringHandle replace, int replaceLength, out GLib.Internal.ErrorOwnedHandle error)
 	{
-		var raw_ret = gtk_source_search_context_replace_all(search, replace, replaceLength, out error);
-		uint ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_replace_all(search, replace, replaceLength, out error);
 	}
 	
 	[DllImport("GtkSource")]
@@ -236,9 +210,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static IntPtr New(IntPtr buffer, IntPtr settings)
 	{
-		var raw_ret = gtk_source_search_context_new(buffer, settings);
-		IntPtr ret = raw_ret;
-		return ret;
+		return gtk_source_search_context_new(buffer, settings);
 	}
 	}
 }

@@ -18,9 +18,7 @@ namespace GtkSource.Internal
 	
 	public static bool GetAtWordBoundaries(IntPtr settings)
 	{
-		var raw_ret = gtk_source_search_settings_get_at_word_boundaries(settings);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_search_settings_get_at_word_boundaries(settings);
 	}
 	
 	[DllImport("GtkSource")]
@@ -28,9 +26,7 @@ namespace GtkSource.Internal
 	
 	public static bool GetCaseSensitive(IntPtr settings)
 	{
-		var raw_ret = gtk_source_search_settings_get_case_sensitive(settings);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_search_settings_get_case_sensitive(settings);
 	}
 	
 	[DllImport("GtkSource")]
@@ -38,9 +34,7 @@ namespace GtkSource.Internal
 	
 	public static bool GetRegexEnabled(IntPtr settings)
 	{
-		var raw_ret = gtk_source_search_settings_get_regex_enabled(settings);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_search_settings_get_regex_enabled(settings);
 	}
 	
 	[DllImport("GtkSource")]
@@ -52,9 +46,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static GLib.Internal.NullableUtf8StringUnownedHandle GetSearchText(IntPtr settings)
 	{
-		var raw_ret = gtk_source_search_settings_get_search_text(settings);
-		GLib.Internal.NullableUtf8StringUnownedHandle ret = raw_ret;
-		return ret;
+		return gtk_source_search_settings_get_search_text(settings);
 	}
 	
 	[DllImport("GtkSource")]
@@ -67,9 +59,7 @@ namespace GtkSource.Internal
 	[VersionAttribute("5.12")]
 	public static bool GetVisibleOnly(IntPtr settings)
 	{
-		var raw_ret = gtk_source_search_settings_get_visible_only(settings);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_search_settings_get_visible_only(settings);
 	}
 	
 	[DllImport("GtkSource")]
@@ -77,9 +67,7 @@ namespace GtkSource.Internal
 	
 	public static bool GetWrapAround(IntPtr settings)
 	{
-		var raw_ret = gtk_source_search_settings_get_wrap_around(settings);
-		bool ret = raw_ret;
-		return ret;
+		return gtk_source_search_settings_get_wrap_around(settings);
 	}
 	
 	[DllImport("GtkSource")]
@@ -155,9 +143,7 @@ namespace GtkSource.Internal
 	/// </summary>
 	public static IntPtr New()
 	{
-		var raw_ret = gtk_source_search_settings_new();
-		IntPtr ret = raw_ret;
-		return ret;
+		return gtk_source_search_settings_new();
 	}
 	}
 }
