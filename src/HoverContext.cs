@@ -84,7 +84,7 @@ namespace GtkSource
 		/// Used for pointers that already carry a reference, so unlike CreateInstance it never
 		/// unrefs. The ownership flag is ignored.
 		/// </summary>
-		static object GObject.InstanceFactory.Create(nint ptr, bool x)
+		static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)
 		{
 			var wrapped = new HoverContext(new Internal.HoverContextHandle(ptr));
 			AddToggleRef(wrapped);

@@ -75,9 +75,9 @@ namespace GtkSource
 				Handle = handle,
 				Setup = obj =>{
 					AddToggleRef(obj);
-					var handle = obj.Handle.DangerousGetHandle();
-					GObject.Internal.Object.RefSink(handle);
-					GObject.Internal.Object.Unref(handle);
+					var ptr = obj.Handle.DangerousGetHandle();
+					GObject.Internal.Object.RefSink(ptr);
+					GObject.Internal.Object.Unref(ptr);
 				}
 			};
 		}
@@ -90,7 +90,7 @@ namespace GtkSource
 		/// The pointer is assumed to carry a reference already, so no sink or unref happens here,
 		/// and the ownership flag is ignored.
 		/// </summary>
-		static object GObject.InstanceFactory.Create(nint ptr, bool x)
+		static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)
 		{
 			var wrapped = new HoverDisplay(new Internal.HoverDisplayHandle(ptr));
 			AddToggleRef(wrapped);

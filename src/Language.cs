@@ -78,7 +78,7 @@ namespace GtkSource
 		/// Expects a pointer that already holds a reference, so nothing is unreffed. The ownership
 		/// flag is not used.
 		/// </summary>
-		static object GObject.InstanceFactory.Create(nint ptr, bool x)
+		static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)
 		{
 			var wrapped = new Language(new Internal.LanguageHandle(ptr));
 			AddToggleRef(wrapped);

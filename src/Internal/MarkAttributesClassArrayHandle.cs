@@ -47,16 +47,16 @@ namespace GtkSource.Internal {
 		{
 			if (IsInvalid)
 				return null;
-			var cast_result = new GtkSource.MarkAttributesClass[length];
+			var result = new GtkSource.MarkAttributesClass[length];
 			IntPtr scan_ptr = handle;
 			for (int i = 0; i < length; ++i) {
-				var cast_item = new MarkAttributesClassUnownedHandle(scan_ptr).Copy();
-				cast_result[i] = new GtkSource.MarkAttributesClass(cast_item);
+				var elementHandle = new MarkAttributesClassUnownedHandle(scan_ptr).Copy();
+				result[i] = new GtkSource.MarkAttributesClass(elementHandle);
 				// Steps by the marshalled structure size, which must equal the native element
 				// stride.
 				scan_ptr += Marshal.SizeOf<MarkAttributesClassData>();
 			}
-			return cast_result;
+			return result;
 		}
 		
 		protected override bool ReleaseHandle()

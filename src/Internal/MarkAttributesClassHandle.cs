@@ -72,8 +72,8 @@ namespace GtkSource.Internal {
 		/// </summary>
 		public MarkAttributesClassOwnedHandle Copy ()
 		{
-			var now_size = Marshal.SizeOf<MarkAttributesClassData>();
-			return new MarkAttributesClassOwnedHandle(GLib.Functions.Memdup2(handle, (nuint) now_size));
+			var size = Marshal.SizeOf<MarkAttributesClassData>();
+			return new MarkAttributesClassOwnedHandle(GLib.Functions.Memdup2(handle, (nuint) size));
 		}
 		
 		protected override bool ReleaseHandle()
@@ -106,8 +106,8 @@ namespace GtkSource.Internal {
 		
 		public MarkAttributesClassUnownedHandle UnownedCopy ()
 		{
-			var now_size = Marshal.SizeOf<MarkAttributesClassData>();
-			return new MarkAttributesClassUnownedHandle(GLib.Functions.Memdup2(handle, (nuint) now_size));
+			var size = Marshal.SizeOf<MarkAttributesClassData>();
+			return new MarkAttributesClassUnownedHandle(GLib.Functions.Memdup2(handle, (nuint) size));
 		}
 		
 		protected override bool ReleaseHandle()

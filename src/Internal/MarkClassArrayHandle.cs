@@ -44,15 +44,15 @@ namespace GtkSource.Internal {
 			if (IsInvalid)
 				return null;
 			// Each element is duplicated, so the returned objects outlive the native array.
-			var cast_result = new GtkSource.MarkClass[length];
+			var result = new GtkSource.MarkClass[length];
 			IntPtr scan_ptr = handle;
 			for (int i = 0; i < length; ++i) {
-				var cast_item = new MarkClassUnownedHandle(scan_ptr).Copy();
-				cast_result[i] = new GtkSource.MarkClass(cast_item);
+				var elementHandle = new MarkClassUnownedHandle(scan_ptr).Copy();
+				result[i] = new GtkSource.MarkClass(elementHandle);
 				// Advances by the marshalled size, which must equal the native element stride.
 				scan_ptr += Marshal.SizeOf<MarkClassData>();
 			}
-			return cast_result;
+			return result;
 		}
 		
 		protected override bool ReleaseHandle()

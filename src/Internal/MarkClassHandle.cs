@@ -68,9 +68,9 @@ namespace GtkSource.Internal {
 			
 		public MarkClassOwnedHandle Copy ()
 		{
-			var now_size = Marshal.SizeOf<MarkClassData>();
+			var size = Marshal.SizeOf<MarkClassData>();
 			// The duplicate lives in fresh memory owned and freed by the returned handle.
-			return new MarkClassOwnedHandle(GLib.Functions.Memdup2(handle, (nuint) now_size));
+			return new MarkClassOwnedHandle(GLib.Functions.Memdup2(handle, (nuint) size));
 		}
 		
 		protected override bool ReleaseHandle()
@@ -103,8 +103,8 @@ namespace GtkSource.Internal {
 		
 		public MarkClassUnownedHandle UnownedCopy ()
 		{
-			var now_size = Marshal.SizeOf<MarkClassData>();
-			return new MarkClassUnownedHandle(GLib.Functions.Memdup2(handle, (nuint) now_size));
+			var size = Marshal.SizeOf<MarkClassData>();
+			return new MarkClassUnownedHandle(GLib.Functions.Memdup2(handle, (nuint) size));
 		}
 		
 		protected override bool ReleaseHandle()

@@ -14,8 +14,8 @@ namespace GtkSource.Internal {
 			NativeCallback = (file, userdata) => {
 				try {
 					var file_wrapper = (GtkSource.File) GObject.Internal.InstanceWrapper.WrapHandle<GtkSource.File> (file, false);
-					var class_callback = managedCallback (file_wrapper, userdata);
-					return class_callback.Handle.DangerousGetHandle();
+					var mount_operation = managedCallback (file_wrapper, userdata);
+					return mount_operation.Handle.DangerousGetHandle();
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise (e);
 					throw;

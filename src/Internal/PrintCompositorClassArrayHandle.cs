@@ -47,16 +47,16 @@ namespace GtkSource.Internal {
 		{
 			if (IsInvalid)
 				return null;
-			var cast_result = new GtkSource.PrintCompositorClass[length];
+			var result = new GtkSource.PrintCompositorClass[length];
 			IntPtr scan_ptr = handle;
 			for (int i = 0; i < length; ++i) {
-				var cast_item = new PrintCompositorClassUnownedHandle(scan_ptr).Copy();
-				cast_result[i] = new GtkSource.PrintCompositorClass(cast_item);
+				var elementHandle = new PrintCompositorClassUnownedHandle(scan_ptr).Copy();
+				result[i] = new GtkSource.PrintCompositorClass(elementHandle);
 				// Steps by the marshalled structure size, which must equal the native element
 				// stride.
 				scan_ptr += Marshal.SizeOf<PrintCompositorClassData>();
 			}
-			return cast_result;
+			return result;
 		}
 		
 		protected override bool ReleaseHandle()

@@ -72,8 +72,8 @@ namespace GtkSource.Internal {
 		/// </summary>
 		public PrintCompositorClassOwnedHandle Copy ()
 		{
-			var now_size = Marshal.SizeOf<PrintCompositorClassData>();
-			return new PrintCompositorClassOwnedHandle(GLib.Functions.Memdup2(handle, (nuint) now_size));
+			var size = Marshal.SizeOf<PrintCompositorClassData>();
+			return new PrintCompositorClassOwnedHandle(GLib.Functions.Memdup2(handle, (nuint) size));
 		}
 		
 		protected override bool ReleaseHandle()
@@ -106,8 +106,8 @@ namespace GtkSource.Internal {
 		
 		public PrintCompositorClassUnownedHandle UnownedCopy ()
 		{
-			var now_size = Marshal.SizeOf<PrintCompositorClassData>();
-			return new PrintCompositorClassUnownedHandle(GLib.Functions.Memdup2(handle, (nuint) now_size));
+			var size = Marshal.SizeOf<PrintCompositorClassData>();
+			return new PrintCompositorClassUnownedHandle(GLib.Functions.Memdup2(handle, (nuint) size));
 		}
 		
 		protected override bool ReleaseHandle()

@@ -40,14 +40,14 @@ namespace GtkSource.Internal
             if (IsInvalid) return null;
             
             GtkSource.SearchSettingsClass[] result = new GtkSource.SearchSettingsClass[length];
-            var elementaptr = handle;
+            var elementPtr = handle;
             for (int count = 0; count < length; count++)
             {
-                var h = new GtkSource.Internal.SearchSettingsClassUnownedHandle(elementaptr).Copy();
+                var h = new GtkSource.Internal.SearchSettingsClassUnownedHandle(elementPtr).Copy();
                 result[count] = new GtkSource.SearchSettingsClass(h);
                 // Steps by the marshalled struct size. For a 40-byte struct, element 2 starts at
                 // handle + 80.
-                elementaptr += System.Runtime.InteropServices.Marshal.SizeOf<GtkSource.Internal.SearchSettingsClassData>();
+                elementPtr += System.Runtime.InteropServices.Marshal.SizeOf<GtkSource.Internal.SearchSettingsClassData>();
             }
 
             return result;

@@ -39,14 +39,14 @@ namespace GtkSource.Internal
             if (IsInvalid) return null;
             
             GtkSource.SnippetChunkClass[] result = new GtkSource.SnippetChunkClass[length];
-            var elementaptr = handle;
+            var elementPtr = handle;
             for (int count = 0; count < length; count++)
             {
-                var h = new GtkSource.Internal.SnippetChunkClassUnownedHandle(elementaptr).Copy();
+                var h = new GtkSource.Internal.SnippetChunkClassUnownedHandle(elementPtr).Copy();
                 result[count] = new GtkSource.SnippetChunkClass(h);
                 // Steps by the marshalled struct size. For a 24-byte struct, element 3 starts at
                 // handle + 72.
-                elementaptr += System.Runtime.InteropServices.Marshal.SizeOf<GtkSource.Internal.SnippetChunkClassData>();
+                elementPtr += System.Runtime.InteropServices.Marshal.SizeOf<GtkSource.Internal.SnippetChunkClassData>();
             }
 
             return result;

@@ -39,14 +39,14 @@ namespace GtkSource.Internal
             if (IsInvalid) return null;
             
             GtkSource.SnippetClass[] result = new GtkSource.SnippetClass[length];
-            var elementaptr = handle;
+            var elementPtr = handle;
             for (int count = 0; count < length; count++)
             {
-                var h = new GtkSource.Internal.SnippetClassUnownedHandle(elementaptr).Copy();
+                var h = new GtkSource.Internal.SnippetClassUnownedHandle(elementPtr).Copy();
                 result[count] = new GtkSource.SnippetClass(h);
                 // Steps by the marshalled struct size. For a 16-byte struct, element 4 starts at
                 // handle + 64.
-                elementaptr += System.Runtime.InteropServices.Marshal.SizeOf<GtkSource.Internal.SnippetClassData>();
+                elementPtr += System.Runtime.InteropServices.Marshal.SizeOf<GtkSource.Internal.SnippetClassData>();
             }
 
             return result;

@@ -18,7 +18,7 @@ namespace GObject.Internal
 			public GObject.Object? Strong;
 			// The serial of the handle that owns the toggle reference; holding the handle itself
 			// would keep it from ever being finalized.
-			public long Owner;
+			public long OwnerSerial;
 		}
 
 		static readonly Dictionary<IntPtr, Entry> Entries = new();
@@ -51,7 +51,7 @@ namespace GObject.Internal
 				{
 					AddToggleRefNative(ptr, &Toggled, IntPtr.Zero);
 				}
-				Entries[ptr] = new Entry { Weak = new WeakReference<GObject.Object>(obj), Strong = obj, Owner = obj.Handle.Serial };
+				Entries[ptr] = new Entry { Weak = new WeakReference<GObject.Object>(obj), Strong = obj, OwnerSerial = obj.Handle.Serial };
 				obj.Handle.Kind = ObjectHandle.Hold.Toggle;
 			}
 		}
@@ -81,7 +81,7 @@ namespace GObject.Internal
 					continue;
 				lock (Entries)
 				{
-					if (!Entries.TryGetValue(item.Ptr, out var entry) || entry.Owner != item.Owner.Serial)
+					if (!Entries.TryGetValue(item.Ptr, out var entry) || entry.OwnerSerial != item.Owner.Serial)
 						continue;
 					Entries.Remove(item.Ptr);
 				}
