@@ -12,7 +12,7 @@ namespace GtkSource
 
 		public static new CompletionProviderHelper NewFromPointer(IntPtr ptr, bool ownsHandle)
 		{
-			return (CompletionProviderHelper) GObject.Internal.InstanceWrapper.WrapHandle<CompletionProviderHelper>(ptr, ownsHandle);
+			return GObject.Internal.InstanceWrapper.WrapHandle<CompletionProviderHelper>(ptr, ownsHandle);
 		}
 
 		static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)

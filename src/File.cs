@@ -23,7 +23,7 @@ public class File : GObject.Object, GObject.GTypeProvider, GObject.InstanceFacto
 	{
 	}
 
-	public static File NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties((nuint)GetGType(), constructArguments));
+	public static File NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
 	public static File NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<File>(ptr, ownsHandle);
 
@@ -49,7 +49,7 @@ public class File : GObject.Object, GObject.GTypeProvider, GObject.InstanceFacto
 	/// </summary>
 	private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] constructArguments)
 	{
-		var handle = new Internal.FileHandle(GObject.Internal.Object.NewWithProperties((nuint)GetGType(), constructArguments));
+		var handle = new Internal.FileHandle(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 		return new GObject.CreationData
 		{
 			Handle = handle,
@@ -61,7 +61,7 @@ public class File : GObject.Object, GObject.GTypeProvider, GObject.InstanceFacto
 		};
 	}
 
-	public static GObject.Type GetGType() => (GObject.Type)Internal.File.GetGType();
+	public static GObject.Type GetGType() => Internal.File.GetGType();
 
 	/// <summary>
 	/// Unlike CreateInstance, the incoming pointer's reference is not released here.

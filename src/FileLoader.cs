@@ -23,7 +23,7 @@ public class FileLoader : GObject.Object, GObject.GTypeProvider, GObject.Instanc
 	{
 	}
 
-	public static FileLoader NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties((nuint)GetGType(), constructArguments));
+	public static FileLoader NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
 	public static FileLoader NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<FileLoader>(ptr, ownsHandle);
 
@@ -52,7 +52,7 @@ public class FileLoader : GObject.Object, GObject.GTypeProvider, GObject.Instanc
 	/// </summary>
 	private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] constructArguments)
 	{
-		var handle = new Internal.FileLoaderHandle(GObject.Internal.Object.NewWithProperties((nuint)GetGType(), constructArguments));
+		var handle = new Internal.FileLoaderHandle(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 		return new GObject.CreationData
 		{
 			Handle = handle,
@@ -64,7 +64,7 @@ public class FileLoader : GObject.Object, GObject.GTypeProvider, GObject.Instanc
 		};
 	}
 
-	public static GObject.Type GetGType() => (GObject.Type)Internal.FileLoader.GetGType();
+	public static GObject.Type GetGType() => Internal.FileLoader.GetGType();
 
 	/// <summary>
 	/// No unref here, unlike CreateInstance, so the pointer's existing reference is kept.

@@ -25,8 +25,7 @@ public sealed class FileLoaderClass
 		if (ReferenceEquals(this, other))
 			return true;
 
-		// Casting to the base handle type selects handle equality, consistent with GetHashCode.
-		return Handle.Equals((Internal.FileLoaderClassHandle)other.Handle);
+		return Handle.Equals(other.Handle);
 	}
 
 	public override bool Equals(object? obj)

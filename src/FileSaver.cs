@@ -23,7 +23,7 @@ public class FileSaver : GObject.Object, GObject.GTypeProvider, GObject.Instance
 	{
 	}
 
-	public static FileSaver NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties((nuint)GetGType(), constructArguments));
+	public static FileSaver NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
 	public static FileSaver NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<FileSaver>(ptr, ownsHandle);
 
@@ -52,7 +52,7 @@ public class FileSaver : GObject.Object, GObject.GTypeProvider, GObject.Instance
 	/// </summary>
 	private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] constructArguments)
 	{
-		var handle = new Internal.FileSaverHandle(GObject.Internal.Object.NewWithProperties((nuint)GetGType(), constructArguments));
+		var handle = new Internal.FileSaverHandle(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 		return new GObject.CreationData
 		{
 			Handle = handle,
@@ -64,7 +64,7 @@ public class FileSaver : GObject.Object, GObject.GTypeProvider, GObject.Instance
 		};
 	}
 
-	public static GObject.Type GetGType() => (GObject.Type)Internal.FileSaver.GetGType();
+	public static GObject.Type GetGType() => Internal.FileSaver.GetGType();
 
 	/// <summary>
 	/// Leaves the incoming reference in place, unlike CreateInstance.

@@ -25,8 +25,7 @@ public sealed class FileSaverClass
 		if (ReferenceEquals(this, other))
 			return true;
 
-		// The cast to the base handle type selects handle comparison, matching GetHashCode.
-		return Handle.Equals((Internal.FileSaverClassHandle)other.Handle);
+		return Handle.Equals(other.Handle);
 	}
 
 	public override bool Equals(object? obj)

@@ -37,7 +37,7 @@ namespace GtkSource {
 		/// <param name="ptr">A handle to take ownership of.</param>
 		/// <param name="ownsHandle">Whether to release an existing handle.</param>
 		/// <returns>An instance of the this class.</returns>
-		public static Buffer NewFromPointer(IntPtr ptr, bool ownsHandle) => (Buffer) GObject.Internal.InstanceWrapper.WrapHandle<Buffer>(ptr, ownsHandle);
+		public static Buffer NewFromPointer(IntPtr ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Buffer>(ptr, ownsHandle);
 		/// <summary>Constructs a new sourceview buffer.</summary>
 		/// <param name="table">a <c>GtkTextTagTable</c>, or <c>NULL</c> to create a new one</param>
 		/// <returns>a new <c>GtkSourceBuffer</c></returns>
@@ -45,7 +45,7 @@ namespace GtkSource {
 		{
 			// A null table is passed as a zero pointer, and the native side then creates a fresh
 			// tag table.
-			var result = GtkSource.Internal.Buffer.New((table == null) ? IntPtr.Zero : ((GObject.Object) table).Handle.DangerousGetHandle());
+			var result = GtkSource.Internal.Buffer.New((table == null) ? IntPtr.Zero : table.Handle.DangerousGetHandle());
 			return CreateInstance(result);
 		}
 		/// <summary>Constructs a new source buffer.</summary>
@@ -91,7 +91,7 @@ namespace GtkSource {
 				}
 			};
 		}
-		public static new GObject.Type GetGType() => (GObject.Type) GtkSource.Internal.Buffer.GetGType();
+		public static new GObject.Type GetGType() => GtkSource.Internal.Buffer.GetGType();
 		/// <summary>
 		/// Adds a toggle reference but, unlike CreateInstance, does not Unref the incoming pointer.
 		/// </summary>
@@ -128,7 +128,7 @@ namespace GtkSource {
 					var result = GtkSource.Internal.Buffer.CreateSourceMark(Handle.DangerousGetHandle(), nameNative, categoryNative, where.Handle);
 					// False because the buffer owns the mark, so the wrapper does not take over
 					// the returned reference.
-					return (GtkSource.Mark) GObject.Internal.InstanceWrapper.WrapHandle<Mark>(result, false);
+					return GObject.Internal.InstanceWrapper.WrapHandle<Mark>(result, false);
 				}
 			}
 		}
@@ -177,7 +177,7 @@ namespace GtkSource {
 		{
 			var result = GtkSource.Internal.Buffer.GetLanguage(Handle.DangerousGetHandle());
 			// A zero pointer, meaning no language is set, yields null.
-			return (GtkSource.Language) GObject.Internal.InstanceWrapper.WrapNullableHandle<Language>(result, false);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Language>(result, false);
 		}
 		/// <summary>Get whether the buffer is being loaded</summary>
 		/// <returns><c>TRUE</c> if loading.</returns>
@@ -204,7 +204,7 @@ namespace GtkSource {
 		{
 			var result = GtkSource.Internal.Buffer.GetStyleScheme(Handle.DangerousGetHandle());
 			// A zero pointer, meaning no scheme is set, yields null.
-			return (GtkSource.StyleScheme) GObject.Internal.InstanceWrapper.WrapNullableHandle<StyleScheme>(result, false);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<StyleScheme>(result, false);
 		}
 		/// <summary>Determine whether @iter is inside the given @context_class.</summary>
 		/// <param name="iter">A location</param>

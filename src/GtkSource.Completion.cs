@@ -176,7 +176,7 @@ namespace GtkSource {
 		/// <param name="ptr">A handle to take ownership of.</param>
 		/// <param name="ownsHandle">Whether to release an existing handle.</param>
 		/// <returns>An instance of the this class.</returns>
-		public static Completion NewFromPointer(IntPtr ptr, bool ownsHandle) => (Completion) GObject.Internal.InstanceWrapper.WrapHandle<Completion>(ptr, ownsHandle);
+		public static Completion NewFromPointer(IntPtr ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Completion>(ptr, ownsHandle);
 		/// <summary>
 		/// The toggle reference must be added before the Unref, or the native object could be freed
 		/// while it is still wrapped.
@@ -205,7 +205,7 @@ namespace GtkSource {
 				}
 			};
 		}
-		public static GObject.Type GetGType() => (GObject.Type) GtkSource.Internal.Completion.GetGType();
+		public static GObject.Type GetGType() => GtkSource.Internal.Completion.GetGType();
 		/// <summary>
 		/// Adds a toggle reference but does not Unref the incoming pointer.
 		/// </summary>
@@ -226,8 +226,7 @@ namespace GtkSource {
 				using (var casefoldQueryNative = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(casefoldQuery))
 				{
 					var result = GtkSource.Internal.Completion.FuzzyHighlight(haystackNative, casefoldQueryNative);
-					var retval = result.IsInvalid ? null : new Pango.AttrList(result);
-					return retval;
+					return result.IsInvalid ? null : new Pango.AttrList(result);
 				}
 			}
 		}
@@ -280,7 +279,7 @@ namespace GtkSource {
 		{
 			var result = GtkSource.Internal.Completion.GetBuffer(Handle.DangerousGetHandle());
 			// False, so the returned reference is not taken over by the wrapper.
-			return (GtkSource.Buffer) GObject.Internal.InstanceWrapper.WrapHandle<Buffer>(result, false);
+			return GObject.Internal.InstanceWrapper.WrapHandle<Buffer>(result, false);
 		}
 		/// <summary>Get the number of proposals that are used simultaneously when scrolling
 		/// in the completion window. This is normally the number visible at the same time
@@ -297,7 +296,7 @@ namespace GtkSource {
 		{
 			var result = GtkSource.Internal.Completion.GetView(Handle.DangerousGetHandle());
 			// False, so the returned reference is not taken over by the wrapper.
-			return (GtkSource.View) GObject.Internal.InstanceWrapper.WrapHandle<View>(result, false);
+			return GObject.Internal.InstanceWrapper.WrapHandle<View>(result, false);
 		}
 		/// <summary>Hide completion window</summary>
 		public void Hide()

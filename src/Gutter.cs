@@ -44,8 +44,7 @@ namespace GtkSource
 
 		public static new Gutter NewFromPointer(nint ptr, bool ownsHandle)
 		{
-			var wrapped = GObject.Internal.InstanceWrapper.WrapHandle<Gutter>(ptr, ownsHandle);
-			return (Gutter) wrapped;
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gutter>(ptr, ownsHandle);
 		}
 
 		/// <summary>
@@ -338,7 +337,7 @@ namespace GtkSource
 		{
 			// The renderer is reached through its GObject handle, and the native boolean result is
 			// returned unchanged.
-			var result = Internal.Gutter.Insert(this.Handle.DangerousGetHandle(),((GObject.Object) renderer).Handle.DangerousGetHandle(),position);
+			var result = Internal.Gutter.Insert(this.Handle.DangerousGetHandle(),renderer.Handle.DangerousGetHandle(),position);
 			return result;
 		}
 
@@ -348,7 +347,7 @@ namespace GtkSource
 		/// <param name="renderer">Renderer to remove from the gutter.</param>
 		public void Remove(GutterRenderer renderer)
 		{
-			Internal.Gutter.Remove(this.Handle.DangerousGetHandle(),((GObject.Object) renderer).Handle.DangerousGetHandle());
+			Internal.Gutter.Remove(this.Handle.DangerousGetHandle(),renderer.Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -362,7 +361,7 @@ namespace GtkSource
 		/// <param name="position">The position to insert the renderer in the gutter.</param>
 		public void Reorder(GutterRenderer renderer,int position)
 		{
-			Internal.Gutter.Reorder(this.Handle.DangerousGetHandle(),((GObject.Object) renderer).Handle.DangerousGetHandle(),position);
+			Internal.Gutter.Reorder(this.Handle.DangerousGetHandle(),renderer.Handle.DangerousGetHandle(),position);
 		}
 
 		/// <summary>

@@ -41,8 +41,7 @@ namespace GtkSource
 
 		public static new GutterLines NewFromPointer(nint ptr, bool ownsHandle)
 		{
-			var wrapped = GObject.Internal.InstanceWrapper.WrapHandle<GutterLines>(ptr, ownsHandle);
-			return (GutterLines) wrapped;
+			return GObject.Internal.InstanceWrapper.WrapHandle<GutterLines>(ptr, ownsHandle);
 		}
 
 		/// <summary>

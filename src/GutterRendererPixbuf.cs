@@ -18,7 +18,7 @@ public class GutterRendererPixbuf : GtkSource.GutterRenderer,Gtk.Accessible,GObj
     /// <param name="handle">
     /// A <see cref="Internal.GutterRendererPixbufHandle"/>
     /// </param>
-    protected internal GutterRendererPixbuf(Internal.GutterRendererPixbufHandle handle) : base((GtkSource.Internal.GutterRendererHandle) handle)
+    protected internal GutterRendererPixbuf(Internal.GutterRendererPixbufHandle handle) : base(handle)
     {
     }
 
@@ -433,7 +433,7 @@ public class GutterRendererPixbuf : GtkSource.GutterRenderer,Gtk.Accessible,GObj
     	// property.
     	get
         {
-            return (Gtk.AccessibleRole) GetAccessibleRole ();
+            return GetAccessibleRole ();
         }
     	set
         {

@@ -17,7 +17,7 @@ public class GutterRendererText : GtkSource.GutterRenderer,Gtk.Accessible,GObjec
     /// <param name="handle">
     /// A <see cref="Internal.GutterRendererTextHandle"/>
     /// </param>
-    protected internal GutterRendererText(Internal.GutterRendererTextHandle handle) : base((GtkSource.Internal.GutterRendererHandle) handle)
+    protected internal GutterRendererText(Internal.GutterRendererTextHandle handle) : base(handle)
     {
     }
 
@@ -422,7 +422,7 @@ public class GutterRendererText : GtkSource.GutterRenderer,Gtk.Accessible,GObjec
     	// The getter uses the native call, and the setter uses the GObject property.
     	get
         {
-            return (Gtk.AccessibleRole) GetAccessibleRole ();
+            return GetAccessibleRole ();
         }
     	set
         {

@@ -17,7 +17,7 @@ public class Hover : GObject.Object,GObject.GTypeProvider,GObject.InstanceFactor
     /// <param name="handle">
     /// A <see cref="Internal.HoverHandle"/>
     /// </param>
-    protected internal Hover(Internal.HoverHandle handle) : base((GObject.Internal.ObjectHandle) handle)
+    protected internal Hover(Internal.HoverHandle handle) : base(handle)
     {
     }
 
@@ -95,9 +95,8 @@ public class Hover : GObject.Object,GObject.GTypeProvider,GObject.InstanceFactor
                 // The wrapper is registered with the cache before the Unref, so the object stays
                 // held.
                 GObject.Internal.InstanceCache.AddToggleRef (obj);
-                var h = obj.Handle.DangerousGetHandle ();
                 // Only an Unref is needed, because the object is not floating.
-                GObject.Internal.Object.Unref (h);
+                GObject.Internal.Object.Unref (obj.Handle.DangerousGetHandle ());
             }
         };
     }

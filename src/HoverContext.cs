@@ -15,7 +15,7 @@ namespace GtkSource
 	[GObject.HandleAttribute<Internal.HoverContextHandle>]
 	public class HoverContext : GObject.Object, GObject.GTypeProvider, GObject.InstanceFactory
 	{
-		protected internal HoverContext(Internal.HoverContextHandle handle) : base((GObject.Internal.ObjectHandle) handle)
+		protected internal HoverContext(Internal.HoverContextHandle handle) : base(handle)
 		{
 		}
 
@@ -42,7 +42,7 @@ namespace GtkSource
 		/// </summary>
 		public static new HoverContext NewFromPointer(IntPtr ptr, bool ownsHandle)
 		{
-			return (HoverContext) GObject.Internal.InstanceWrapper.WrapHandle<HoverContext>(ptr, ownsHandle);
+			return GObject.Internal.InstanceWrapper.WrapHandle<HoverContext>(ptr, ownsHandle);
 		}
 
 		/// <summary>
@@ -116,7 +116,7 @@ namespace GtkSource
 		{
 			// Wrapped with ownsHandle false because the returned buffer is not handed over to the
 			// caller.
-			return (GtkSource.Buffer) GObject.Internal.InstanceWrapper.WrapHandle<GtkSource.Buffer>(Internal.HoverContext.GetBuffer(Handle.DangerousGetHandle()), false);
+			return GObject.Internal.InstanceWrapper.WrapHandle<GtkSource.Buffer>(Internal.HoverContext.GetBuffer(Handle.DangerousGetHandle()), false);
 		}
 
 		/// <summary>
@@ -140,7 +140,7 @@ namespace GtkSource
 		public unsafe GtkSource.View GetView()
 		{
 			// Not owned for the same reason as GetBuffer.
-			return (GtkSource.View) GObject.Internal.InstanceWrapper.WrapHandle<GtkSource.View>(Internal.HoverContext.GetView(Handle.DangerousGetHandle()), false);
+			return GObject.Internal.InstanceWrapper.WrapHandle<GtkSource.View>(Internal.HoverContext.GetView(Handle.DangerousGetHandle()), false);
 		}
 
 	}

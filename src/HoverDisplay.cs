@@ -18,7 +18,7 @@ namespace GtkSource
 	[GObject.HandleAttribute<Internal.HoverDisplayHandle>]
 	public class HoverDisplay : Gtk.Widget, GObject.GTypeProvider, GObject.InstanceFactory, Gtk.Accessible, Gtk.Buildable, Gtk.ConstraintTarget
 	{
-		protected internal HoverDisplay(Internal.HoverDisplayHandle handle) : base((Gtk.Internal.WidgetHandle) handle)
+		protected internal HoverDisplay(Internal.HoverDisplayHandle handle) : base(handle)
 		{
 		}
 
@@ -45,7 +45,7 @@ namespace GtkSource
 		/// </summary>
 		public static new HoverDisplay NewFromPointer(IntPtr ptr, bool ownsHandle)
 		{
-			return (HoverDisplay) GObject.Internal.InstanceWrapper.WrapHandle<HoverDisplay>(ptr, ownsHandle);
+			return GObject.Internal.InstanceWrapper.WrapHandle<HoverDisplay>(ptr, ownsHandle);
 		}
 
 		/// <summary>
@@ -117,7 +117,7 @@ namespace GtkSource
 		{
 			// Wrapped with ownsHandle true, so the wrapper takes over the returned reference. Null
 			// is returned when there is no parent.
-			return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetAccessibleParent(Handle.DangerousGetHandle()), true);
 		}
 
 		public unsafe Gtk.AccessibleRole GetAccessibleRole()
@@ -129,7 +129,7 @@ namespace GtkSource
 		public unsafe Gtk.ATContext GetAtContext()
 		{
 			// Owned wrapper, as with the accessible parent. This result is not nullable.
-			return (Gtk.ATContext) GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gtk.ATContext>(Gtk.Internal.Accessible.GetAtContext(Handle.DangerousGetHandle()), true);
 		}
 
 		[GLib.Version("4.10")]
@@ -142,14 +142,14 @@ namespace GtkSource
 		public unsafe Gtk.Accessible? GetFirstAccessibleChild()
 		{
 			// Null when the display has no accessible child.
-			return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetFirstAccessibleChild(Handle.DangerousGetHandle()), true);
 		}
 
 		[GLib.Version("4.10")]
 		public unsafe Gtk.Accessible? GetNextAccessibleSibling()
 		{
 			// Null when there is no next sibling.
-			return (Gtk.Accessible?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gtk.AccessibleHelper>(Gtk.Internal.Accessible.GetNextAccessibleSibling(Handle.DangerousGetHandle()), true);
 		}
 
 		[GLib.Version("4.10")]
@@ -221,9 +221,8 @@ namespace GtkSource
 		/// </summary>
 		public unsafe void Append(Gtk.Widget child)
 		{
-			// The child is passed by its native handle. It must derive from GObject.Object, which
-			// every Gtk.Widget does.
-			Internal.HoverDisplay.Append(Handle.DangerousGetHandle(), ((GObject.Object) child).Handle.DangerousGetHandle());
+			// The child is passed by its native handle.
+			Internal.HoverDisplay.Append(Handle.DangerousGetHandle(), child.Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -232,7 +231,7 @@ namespace GtkSource
 		public unsafe void InsertAfter(Gtk.Widget child, Gtk.Widget sibling)
 		{
 			// The child goes after the sibling in display order.
-			Internal.HoverDisplay.InsertAfter(Handle.DangerousGetHandle(), ((GObject.Object) child).Handle.DangerousGetHandle(), ((GObject.Object) sibling).Handle.DangerousGetHandle());
+			Internal.HoverDisplay.InsertAfter(Handle.DangerousGetHandle(), child.Handle.DangerousGetHandle(), sibling.Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -240,7 +239,7 @@ namespace GtkSource
 		/// </summary>
 		public unsafe void Prepend(Gtk.Widget child)
 		{
-			Internal.HoverDisplay.Prepend(Handle.DangerousGetHandle(), ((GObject.Object) child).Handle.DangerousGetHandle());
+			Internal.HoverDisplay.Prepend(Handle.DangerousGetHandle(), child.Handle.DangerousGetHandle());
 		}
 
 		/// <summary>
@@ -248,7 +247,7 @@ namespace GtkSource
 		/// </summary>
 		public unsafe void Remove(Gtk.Widget child)
 		{
-			Internal.HoverDisplay.Remove(Handle.DangerousGetHandle(), ((GObject.Object) child).Handle.DangerousGetHandle());
+			Internal.HoverDisplay.Remove(Handle.DangerousGetHandle(), child.Handle.DangerousGetHandle());
 		}
 
 	}

@@ -12,7 +12,7 @@ namespace GtkSource
 
 		public static new HoverProviderHelper NewFromPointer(IntPtr ptr, bool ownsHandle)
 		{
-			return (HoverProviderHelper) GObject.Internal.InstanceWrapper.WrapHandle<HoverProviderHelper>(ptr, ownsHandle);
+			return GObject.Internal.InstanceWrapper.WrapHandle<HoverProviderHelper>(ptr, ownsHandle);
 		}
 
 		static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)

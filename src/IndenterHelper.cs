@@ -12,7 +12,7 @@ namespace GtkSource
 
 		public static new IndenterHelper NewFromPointer(IntPtr ptr, bool ownsHandle)
 		{
-			return (IndenterHelper) GObject.Internal.InstanceWrapper.WrapHandle<IndenterHelper>(ptr, ownsHandle);
+			return GObject.Internal.InstanceWrapper.WrapHandle<IndenterHelper>(ptr, ownsHandle);
 		}
 
 		static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)
@@ -27,8 +27,8 @@ namespace GtkSource
 		public unsafe bool IsTrigger(GtkSource.View view, Gtk.TextIter location, Gdk.ModifierType state, uint keyval)
 		{
 			// The iter is passed by its handle, so the native side reads the caller's iter
-			// directly. The view must derive from GObject.Object.
-			return Internal.Indenter.IsTrigger(Handle.DangerousGetHandle(), ((GObject.Object) view).Handle.DangerousGetHandle(), location.Handle, state, keyval);
+			// directly.
+			return Internal.Indenter.IsTrigger(Handle.DangerousGetHandle(), view.Handle.DangerousGetHandle(), location.Handle, state, keyval);
 		}
 
 	}

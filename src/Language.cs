@@ -10,7 +10,7 @@ namespace GtkSource
 	[GObject.HandleAttribute<Internal.LanguageHandle>]
 	public class Language : GObject.Object, GObject.GTypeProvider, GObject.InstanceFactory
 	{
-		protected internal Language(Internal.LanguageHandle handle) : base((GObject.Internal.ObjectHandle) handle)
+		protected internal Language(Internal.LanguageHandle handle) : base(handle)
 		{
 		}
 
@@ -37,7 +37,7 @@ namespace GtkSource
 		/// </summary>
 		public static new Language NewFromPointer(IntPtr ptr, bool ownsHandle)
 		{
-			return (Language) GObject.Internal.InstanceWrapper.WrapHandle<Language>(ptr, ownsHandle);
+			return GObject.Internal.InstanceWrapper.WrapHandle<Language>(ptr, ownsHandle);
 		}
 
 		/// <summary>

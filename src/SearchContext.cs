@@ -227,7 +227,7 @@ namespace GtkSource
         /// The new modifier hides the inherited GetGType, so this returns the type registered for
         /// SearchContext. NewWithProperties and CreateLegacy pass that type to g_object_new.
         /// </summary>
-        public static new GObject.Type GetGType() => (GObject.Type)GtkSource.Internal.SearchContext.GetGType();
+        public static new GObject.Type GetGType() => GtkSource.Internal.SearchContext.GetGType();
         /// <summary>
         /// Wraps a pointer that already exists natively. Unlike CreateInstance, no reference is
         /// released here, so the toggle reference is added on top of whatever references the

@@ -209,7 +209,7 @@ namespace GtkSource
             };
         }
 
-        public static new GObject.Type GetGType() => (GObject.Type)GtkSource.Internal.SearchSettings.GetGType();
+        public static new GObject.Type GetGType() => GtkSource.Internal.SearchSettings.GetGType();
         /// <summary>
         /// Wraps an already existing native pointer. No reference is released here, unlike
         /// CreateInstance, which drops the constructor's reference.

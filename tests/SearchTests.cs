@@ -134,7 +134,7 @@ public class SearchTests
 	[Fact]
 	public void ClassStructsAreCopiedAndPackedIntoArrays()
 	{
-		const int last = 215;
+		var last = Marshal.SizeOf<Internal.SearchSettingsClassData>() - 1;
 		SearchSettingsClass Made(byte tag)
 		{
 			var made = new SearchSettingsClass(Internal.SearchSettingsClassOwnedHandle.Create());

@@ -17,11 +17,11 @@ namespace GtkSource.Internal {
 		public EncodingOwnedHandle OwnedCopy () {
 			// Copied through GObject's boxed copy for the registered encoding type, so the owner
 			// releases it with BoxedFree.
-			return new EncodingOwnedHandle (GObject.Internal.Functions.BoxedCopy ((GObject.Type) GtkSource.Internal.Encoding.GetGType (), handle));
+			return new EncodingOwnedHandle (GObject.Internal.Functions.BoxedCopy (GtkSource.Internal.Encoding.GetGType (), handle));
 		}
 
 		public EncodingUnownedHandle UnownedCopy () {
-			return new EncodingUnownedHandle (GObject.Internal.Functions.BoxedCopy ((GObject.Type) GtkSource.Internal.Encoding.GetGType (), handle));
+			return new EncodingUnownedHandle (GObject.Internal.Functions.BoxedCopy (GtkSource.Internal.Encoding.GetGType (), handle));
 		}
 
 		public bool Equals (EncodingHandle? other)
@@ -82,7 +82,7 @@ namespace GtkSource.Internal {
 
 		public static EncodingOwnedHandle FromUnowned (nint ptr) {
 			// Takes its own boxed copy, so whoever owns the given pointer keeps ownership of it.
-			return new EncodingOwnedHandle (BoxedCopy ((GObject.Type) GtkSource.Internal.Encoding.GetGType (), ptr));
+			return new EncodingOwnedHandle (BoxedCopy (GtkSource.Internal.Encoding.GetGType (), ptr));
 		}
 
 		internal void SetMemoryPressure ()
@@ -92,7 +92,7 @@ namespace GtkSource.Internal {
 		{
 			// Freed through the boxed type's free, which pairs with the boxed copy or native
 			// allocation that produced it.
-			BoxedFree((GObject.Type) GtkSource.Internal.Encoding.GetGType (), handle);
+			BoxedFree(GtkSource.Internal.Encoding.GetGType (), handle);
 			return true;
 		}
 	}

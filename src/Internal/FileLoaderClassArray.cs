@@ -39,8 +39,7 @@ namespace GtkSource.Internal {
             var result = new GtkSource.FileLoaderClass[length];
             var elementPtr = handle;
             for (int i = 0; i < length; i++) {
-                var elementUnownedHandle = new FileLoaderClassUnownedHandle(elementPtr);
-                var elementHandle = elementUnownedHandle.Copy();
+                var elementHandle = new FileLoaderClassUnownedHandle(elementPtr).Copy();
                 result [i] = new GtkSource.FileLoaderClass (elementHandle);
                 elementPtr += Marshal.SizeOf<FileLoaderClassData>();
             }
@@ -66,7 +65,7 @@ namespace GtkSource.Internal {
         {
             int size = Marshal.SizeOf<FileLoaderClassData>();
             var buffer = (FileLoaderClassData*) GLib.Functions.MallocN ((nuint) data.Length, (nuint) size);
-            var currentEntry = (FileLoaderClassData*) buffer;
+            var currentEntry = buffer;
             for (int i = 0; i < data.Length; i++) {
                 // Each element's pointer is read raw, so the source objects must stay undisposed
                 // until the copy loop ends.

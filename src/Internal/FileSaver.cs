@@ -24,13 +24,13 @@ namespace GtkSource.Internal {
 		public static extern GtkSource.Internal.EncodingUnownedHandle GetEncoding(IntPtr saver);
 
 		[DllImport("GtkSource", EntryPoint = "gtk_source_file_saver_get_file")]
-		public static extern unsafe IntPtr GetFile(IntPtr saver);
+		public static extern IntPtr GetFile(IntPtr saver);
 
 		[DllImport("GtkSource", EntryPoint = "gtk_source_file_saver_get_flags")]
 		public static extern GtkSource.FileSaverFlags GetFlags(IntPtr saver);
 
 		[DllImport("GtkSource", EntryPoint = "gtk_source_file_saver_get_location")]
-		public static extern unsafe IntPtr GetLocation(IntPtr saver);
+		public static extern IntPtr GetLocation(IntPtr saver);
 
 		[DllImport("GtkSource", EntryPoint = "gtk_source_file_saver_get_newline_type")]
 		public static extern GtkSource.NewlineType GetNewlineType(IntPtr saver);

@@ -45,8 +45,7 @@ namespace GtkSource.Internal {
             var result = new GtkSource.FileSaverClass[length];
             var elementPtr = handle;
             for (int i = 0; i < length; i++) {
-                var elementUnownedHandle = new FileSaverClassUnownedHandle(elementPtr);
-                var elementHandle = elementUnownedHandle.Copy();
+                var elementHandle = new FileSaverClassUnownedHandle(elementPtr).Copy();
                 result [i] = new GtkSource.FileSaverClass (elementHandle);
                 elementPtr += Marshal.SizeOf<FileSaverClassData>();
             }
@@ -72,7 +71,7 @@ namespace GtkSource.Internal {
         {
             int size = Marshal.SizeOf<FileSaverClassData>();
             var buffer = (FileSaverClassData*) GLib.Functions.MallocN ((nuint) data.Length, (nuint) size);
-            var currentEntry = (FileSaverClassData*) buffer;
+            var currentEntry = buffer;
             for (int i = 0; i < data.Length; i++) {
                 // Reads each source pointer raw, so the elements must not be disposed during the
                 // loop.

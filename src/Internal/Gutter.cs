@@ -48,7 +48,7 @@ namespace GtkSource.Internal {
 		/// The renderer must currently belong to this gutter.
 		/// </summary>
 		[DllImport("GtkSource", EntryPoint = "gtk_source_gutter_remove")]
-		public static extern unsafe void Remove(IntPtr gutter, IntPtr renderer);
+		public static extern void Remove(IntPtr gutter, IntPtr renderer);
 
 		/// <summary>
 		/// Moves a renderer already in the gutter to position, using the same ordering as Insert.

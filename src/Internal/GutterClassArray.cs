@@ -45,8 +45,7 @@ namespace GtkSource.Internal {
             var result = new GtkSource.GutterClass[length];
             var elementPtr = handle;
             for (int i = 0; i < length; i++) {
-                var elementUnownedHandle = new GutterClassUnownedHandle(elementPtr);
-                var elementHandle = elementUnownedHandle.Copy();
+                var elementHandle = new GutterClassUnownedHandle(elementPtr).Copy();
                 result [i] = new GtkSource.GutterClass (elementHandle);
                 elementPtr += Marshal.SizeOf<GutterClassData>();
             }
@@ -72,7 +71,7 @@ namespace GtkSource.Internal {
         {
             int size = Marshal.SizeOf<GutterClassData>();
             var buffer = (GutterClassData*) GLib.Functions.MallocN ((nuint) data.Length, (nuint) size);
-            var currentEntry = (GutterClassData*) buffer;
+            var currentEntry = buffer;
             for (int i = 0; i < data.Length; i++) {
                 // Source pointers are read raw, so the input objects must stay alive through the
                 // loop.

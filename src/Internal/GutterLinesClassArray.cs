@@ -46,8 +46,7 @@ namespace GtkSource.Internal {
             var result = new GtkSource.GutterLinesClass[length];
             var elementPtr = handle;
             for (int i = 0; i < length; i++) {
-                var elementUnownedHandle = new GutterLinesClassUnownedHandle(elementPtr);
-                var elementHandle = elementUnownedHandle.Copy();
+                var elementHandle = new GutterLinesClassUnownedHandle(elementPtr).Copy();
                 result [i] = new GtkSource.GutterLinesClass (elementHandle);
                 elementPtr += Marshal.SizeOf<GutterLinesClassData>();
             }
@@ -73,7 +72,7 @@ namespace GtkSource.Internal {
         {
             int size = Marshal.SizeOf<GutterLinesClassData>();
             var buffer = (GutterLinesClassData*) GLib.Functions.MallocN ((nuint) data.Length, (nuint) size);
-            var currentEntry = (GutterLinesClassData*) buffer;
+            var currentEntry = buffer;
             for (int i = 0; i < data.Length; i++) {
                 // Each element's pointer is taken raw, so none of the inputs may be disposed
                 // before the loop ends.

@@ -22,7 +22,7 @@ namespace GtkSource.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (file, userdata) => {
 				try {
-					var file_wrapper = (GtkSource.File) GObject.Internal.InstanceWrapper.WrapHandle<GtkSource.File> (file, false);
+					var file_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<GtkSource.File> (file, false);
 					var mount_operation = managedCallback (file_wrapper, userdata);
 					return mount_operation.Handle.DangerousGetHandle();
 				} catch (Exception e) {

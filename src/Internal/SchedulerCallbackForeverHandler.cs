@@ -21,8 +21,7 @@ namespace GtkSource.Internal {
 			NativeCallback = (long deadline, nint userData) =>
 			{
 				try {
-					var __result = managedCallback (deadline);
-					return __result;
+					return managedCallback (deadline);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise (e);
 					throw;
