@@ -400,7 +400,7 @@ namespace GtkSource
 
 	/// <summary>
 	/// <para>
-	/// The Class class.
+	/// Class structure for <see cref="Gutter"/>.
 	/// </para>
 	/// </summary>
 	public sealed class GutterClass

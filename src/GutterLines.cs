@@ -366,7 +366,7 @@ namespace GtkSource
 
 	/// <summary>
 	/// <para>
-	/// The Class class.
+	/// Class structure for <see cref="GutterLines"/>.
 	/// </para>
 	/// </summary>
 	public sealed class GutterLinesClass

@@ -257,8 +257,6 @@ public class GutterRendererPixbuf : GtkSource.GutterRenderer,Gtk.Accessible,GObj
     public bool GetBounds(out int x, out int y, out int width, out int height)
     {
         // Call native
-        // Setup OUT arguments
-        // Process return
         var result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle (), out x, out y, out width, out height);
         // A false result means the bounds were not set, so x, y, width and height should not be
         // relied on.

@@ -248,8 +248,6 @@ public class GutterRendererText : GtkSource.GutterRenderer,Gtk.Accessible,GObjec
     public bool GetBounds(out int x, out int y, out int width, out int height)
     {
         // Call native
-        // Setup OUT arguments
-        // Process return
         var result = Gtk.Internal.Accessible.GetBounds(Handle.DangerousGetHandle (), out x, out y, out width, out height);
         // A false result means the bounds were not set, so the out values should not be used.
         return result;

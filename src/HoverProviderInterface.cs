@@ -3,8 +3,8 @@ using System;
 namespace GtkSource
 {
 	/// <summary>
-	/// Managed wrapper for the owned native interface struct handle. Equals, operator-free
-	/// comparison and GetHashCode all defer to the handle, keeping them consistent.
+	/// Managed wrapper for the owned native interface struct handle. Equals and GetHashCode
+	/// both defer to the handle, keeping them consistent.
 	/// </summary>
 	public sealed class HoverProviderInterface : IEquatable<HoverProviderInterface>
 	{

@@ -39,8 +39,7 @@ namespace GtkSource.Internal {
 			for (int i = 0; i < length; i++) {
 				var ownedHandle = new BufferClassUnownedHandle (current).Copy ();
 				data[i] = new GtkSource.BufferClass (ownedHandle);
-				// Steps by the marshalled size; with a 16-byte structure, element 3 starts at
-				// handle plus 48.
+				// Steps by the marshalled size.
 				current += Marshal.SizeOf<BufferClassData> ();
 			}
 			return data;

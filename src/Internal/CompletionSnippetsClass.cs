@@ -91,8 +91,7 @@ namespace GtkSource.Internal {
 				return null;
 			}
 
-			// Elements sit back to back: element i starts at handle + i * Marshal.SizeOf, so with
-			// a 24-byte struct element 2 starts at offset 48.
+			// Elements sit back to back: element i starts at handle + i * Marshal.SizeOf.
 			GtkSource.CompletionSnippetsClass[] result = new GtkSource.CompletionSnippetsClass[length];
 
 			nint currentHandle = handle;

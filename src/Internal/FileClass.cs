@@ -160,8 +160,7 @@ namespace GtkSource.Internal {
 				return null;
 			}
 
-			// Element i is read at handle + i * Marshal.SizeOf; for example, with a 16-byte struct
-			// element 3 starts at offset 48.
+			// Element i is read at handle + i * Marshal.SizeOf.
 			GtkSource.FileClass[] result = new GtkSource.FileClass[length];
 
 			nint currentHandle = handle;

@@ -30,7 +30,7 @@ namespace GtkSource.Internal {
         /// <summary>
         /// The length argument sets how many elements are read; the stored field plays no part.
         /// Each element is duplicated into its own GLib block, so the results outlive the native
-        /// array. With a struct size of 24, element 3 is read at handle + 72.
+        /// array.
         /// </summary>
         public GtkSource.FileLoaderClass[]? ToNullableArray (int length) {
             if (IsInvalid) {

@@ -36,7 +36,7 @@ namespace GtkSource.Internal {
         /// <summary>
         /// The length argument sets how many elements are read, independent of the stored field.
         /// Each element is copied into its own GLib block, so results stay valid after the native
-        /// array is gone. A struct size of 32 puts element 2 at handle + 64.
+        /// array is gone.
         /// </summary>
         public GtkSource.FileSaverClass[]? ToNullableArray (int length) {
             if (IsInvalid) {

@@ -35,8 +35,7 @@ namespace GtkSource.Internal {
         }
         /// <summary>
         /// Reads the number of elements given by the argument, not by the stored field. Every
-        /// element is copied to its own GLib block and outlives the source. With a struct size of
-        /// 40, element 1 starts at handle + 40.
+        /// element is copied to its own GLib block and outlives the source.
         /// </summary>
         public GtkSource.GutterClass[]? ToNullableArray (int length) {
             if (IsInvalid) {

@@ -37,7 +37,7 @@ namespace GtkSource.Internal {
         /// <summary>
         /// The length argument decides how many elements are read. The stored field is not
         /// consulted. Each element is copied into its own GLib block and stays valid after the
-        /// source array is gone. With a struct size of 16, element 4 is read at handle + 64.
+        /// source array is gone.
         /// </summary>
         public GtkSource.GutterLinesClass[]? ToNullableArray (int length) {
             if (IsInvalid) {

@@ -5,8 +5,8 @@ namespace GtkSource.Internal
 	using System.Runtime.InteropServices;
 
 	/// <summary>
-	/// Static P/Invoke entry points for the native region API. Regions, buffers and iterators all
-	/// travel as raw pointers, so the caller must keep those objects alive for each call.
+	/// Static P/Invoke entry points for the native region API. Regions and buffers travel as raw
+	/// pointers, so the caller must keep those objects alive for each call.
 	/// </summary>
 	public class Region 
 	{

@@ -176,7 +176,7 @@ namespace GtkSource.Internal {
 		/// <summary>
 		/// Returns null instead of throwing for a zero handle. Each element is copied into its own
 		/// owned block, so the array stays valid after the native array goes away. The stride is
-		/// the struct size, so for a 16-byte struct the elements are read at offsets 0, 16 and 32.
+		/// the struct size.
 		/// </summary>
 		public global::GtkSource.RegionClass[] ToNullableArray (int length)
 		{

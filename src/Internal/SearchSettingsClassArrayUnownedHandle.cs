@@ -45,8 +45,7 @@ namespace GtkSource.Internal
             {
                 var h = new GtkSource.Internal.SearchSettingsClassUnownedHandle(elementPtr).Copy();
                 result[count] = new GtkSource.SearchSettingsClass(h);
-                // Steps by the marshalled struct size. For a 40-byte struct, element 2 starts at
-                // handle + 80.
+                // Steps by the marshalled struct size.
                 elementPtr += System.Runtime.InteropServices.Marshal.SizeOf<GtkSource.Internal.SearchSettingsClassData>();
             }
 

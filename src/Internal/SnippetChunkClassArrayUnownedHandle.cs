@@ -44,8 +44,7 @@ namespace GtkSource.Internal
             {
                 var h = new GtkSource.Internal.SnippetChunkClassUnownedHandle(elementPtr).Copy();
                 result[count] = new GtkSource.SnippetChunkClass(h);
-                // Steps by the marshalled struct size. For a 24-byte struct, element 3 starts at
-                // handle + 72.
+                // Steps by the marshalled struct size.
                 elementPtr += System.Runtime.InteropServices.Marshal.SizeOf<GtkSource.Internal.SnippetChunkClassData>();
             }
 

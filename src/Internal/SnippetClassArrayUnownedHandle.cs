@@ -44,8 +44,7 @@ namespace GtkSource.Internal
             {
                 var h = new GtkSource.Internal.SnippetClassUnownedHandle(elementPtr).Copy();
                 result[count] = new GtkSource.SnippetClass(h);
-                // Steps by the marshalled struct size. For a 16-byte struct, element 4 starts at
-                // handle + 64.
+                // Steps by the marshalled struct size.
                 elementPtr += System.Runtime.InteropServices.Marshal.SizeOf<GtkSource.Internal.SnippetClassData>();
             }
 

@@ -50,8 +50,7 @@ namespace GtkSource.Internal {
 				var unowned = new SnippetContextClassUnownedHandle (curPtr);
 				var owned = unowned.Copy ();
 				arr[i] = new GtkSource.SnippetContextClass (owned);
-				// The stride is the marshalled struct size. With a 16-byte struct, element 2
-				// starts at handle + 32.
+				// The stride is the marshalled struct size.
 				curPtr += System.Runtime.InteropServices.Marshal.SizeOf<SnippetContextClassData> ();
 			}
 			return arr;

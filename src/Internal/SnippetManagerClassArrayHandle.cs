@@ -47,8 +47,7 @@ namespace GtkSource.Internal {
 				var unowned = new SnippetManagerClassUnownedHandle (curPtr);
 				var owned = unowned.Copy ();
 				arr[i] = new GtkSource.SnippetManagerClass (owned);
-				// Advances by the marshalled size. With a 24-byte struct, element 3 begins at
-				// handle + 72.
+				// Advances by the marshalled size.
 				curPtr += Marshal.SizeOf<SnippetManagerClassData> ();
 			}
 			return arr;

@@ -46,8 +46,7 @@ namespace GtkSource.Internal {
 				var unowned = new SpaceDrawerClassUnownedHandle (curPtr);
 				var owned = unowned.Copy ();
 				arr[i] = new GtkSource.SpaceDrawerClass (owned);
-				// Steps by the marshalled size. With a 32-byte struct, element 2 sits at handle +
-				// 64.
+				// Steps by the marshalled size.
 				curPtr += Marshal.SizeOf<SpaceDrawerClassData> ();
 			}
 			return arr;

@@ -46,8 +46,7 @@ namespace GtkSource.Internal {
 				var unowned = new StyleClassUnownedHandle (curPtr);
 				var owned = unowned.Copy ();
 				arr[i] = new GtkSource.StyleClass (owned);
-				// Stride equals the marshalled size. With an 8-byte struct, element 5 is at handle
-				// + 40.
+				// Stride equals the marshalled size.
 				curPtr += Marshal.SizeOf<StyleClassData> ();
 			}
 			return arr;

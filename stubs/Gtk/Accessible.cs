@@ -204,8 +204,8 @@ namespace Gtk
 namespace Gtk.Internal
 {
 	/// <summary>
-	/// gtk_accessible_*: the calls the bindings make. Those marked there for GTK 4.10 and later
-	/// have no entry point in GTK 4.8.
+	/// gtk_accessible_*: the calls the bindings make. Those the bindings mark [Version("4.10")]
+	/// or later have no entry point in GTK 4.8.
 	/// </summary>
 	public static class Accessible
 	{
