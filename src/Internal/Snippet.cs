@@ -9,8 +9,8 @@ namespace GtkSource.Internal
     /// </summary>
     public class Snippet
     {
-        [DllImport("GtkSource", EntryPoint = "gtk_source_snippet_get_type")]
         #region Methods
+        [DllImport("GtkSource", EntryPoint = "gtk_source_snippet_get_type")]
         public static extern UIntPtr GetGType();
 
         [DllImport("GtkSource", EntryPoint = "gtk_source_snippet_add_chunk")]

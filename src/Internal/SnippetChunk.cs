@@ -9,8 +9,8 @@ namespace GtkSource.Internal
     /// </summary>
     public class SnippetChunk
     {
-        [DllImport("GtkSource", EntryPoint = "gtk_source_snippet_chunk_get_type")]
         #region Methods
+        [DllImport("GtkSource", EntryPoint = "gtk_source_snippet_chunk_get_type")]
         public static extern UIntPtr GetGType();
 
         [DllImport("GtkSource", EntryPoint = "gtk_source_snippet_chunk_copy")]

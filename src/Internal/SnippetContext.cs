@@ -9,8 +9,8 @@ namespace GtkSource.Internal
     /// </summary>
     public class SnippetContext
     {
-        [DllImport("GtkSource", EntryPoint = "gtk_source_snippet_context_get_type")]
         #region Methods
+        [DllImport("GtkSource", EntryPoint = "gtk_source_snippet_context_get_type")]
         public static extern UIntPtr GetGType();
 
         /// <summary>

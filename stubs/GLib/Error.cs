@@ -1,4 +1,7 @@
-// Stand-in for the managed GObject runtime: GError as a boxed value, over libglib.
+// Stand-in for the managed GObject runtime: GError as a boxed value, over libglib, and the
+// exception that carries its message.
+using System;
+
 namespace GLib
 {
 	public class Error
@@ -8,5 +11,13 @@ namespace GLib
 		public Error(Internal.ErrorOwnedHandle handle) => Handle = handle;
 
 		public string Message => Handle.Message;
+	}
+
+	public class GException : Exception
+	{
+		public GException(Internal.ErrorOwnedHandle error) : base(error.Message)
+		{
+			error.Dispose();
+		}
 	}
 }

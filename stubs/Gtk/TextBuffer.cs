@@ -112,18 +112,4 @@ namespace Gtk.Internal
 	{
 		public GObject.Internal.ObjectClassData ParentClass;
 	}
-
-	/// <summary>GtkWidgetClass, 408 bytes on 64-bit.</summary>
-	[StructLayout(LayoutKind.Sequential, Size = 408)]
-	public struct WidgetClassData
-	{
-		public GObject.Internal.InitiallyUnownedClassData ParentClass;
-	}
-
-	/// <summary>GtkButtonClass, 488 bytes on 64-bit.</summary>
-	[StructLayout(LayoutKind.Sequential, Size = 488)]
-	public struct ButtonClassData
-	{
-		public WidgetClassData ParentClass;
-	}
 }

@@ -1,5 +1,5 @@
-// Stand-in for the managed GObject runtime: GtkWidget and GtkTextView over libgtk-4, and
-// gtk_init for widget use.
+// Stand-in for the managed GObject runtime: GtkWidget and GtkTextView over libgtk-4, the
+// widget and button class layouts, and gtk_init for widget use.
 using System;
 using System.Runtime.InteropServices;
 using GLib.Internal;
@@ -41,5 +41,19 @@ namespace Gtk.Internal
 	public class TextViewHandle : WidgetHandle
 	{
 		public TextViewHandle(IntPtr handle) : base(handle) { }
+	}
+
+	/// <summary>GtkWidgetClass, 408 bytes on 64-bit.</summary>
+	[StructLayout(LayoutKind.Sequential, Size = 408)]
+	public struct WidgetClassData
+	{
+		public GObject.Internal.InitiallyUnownedClassData ParentClass;
+	}
+
+	/// <summary>GtkButtonClass, 488 bytes on 64-bit.</summary>
+	[StructLayout(LayoutKind.Sequential, Size = 488)]
+	public struct ButtonClassData
+	{
+		public WidgetClassData ParentClass;
 	}
 }

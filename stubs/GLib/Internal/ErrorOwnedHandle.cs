@@ -1,5 +1,5 @@
 // Stand-in for the managed GObject runtime: a GError* owned by managed code, freed with
-// g_error_free, and the exception that carries its message.
+// g_error_free, and the DestroyNotify callback type.
 using System;
 using System.Runtime.InteropServices;
 
@@ -27,15 +27,4 @@ namespace GLib.Internal
 	/// <summary>Native callback that releases user data.</summary>
 	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
 	public delegate void DestroyNotify(IntPtr data);
-}
-
-namespace GLib
-{
-	public class GException : Exception
-	{
-		public GException(Internal.ErrorOwnedHandle error) : base(error.Message)
-		{
-			error.Dispose();
-		}
-	}
 }

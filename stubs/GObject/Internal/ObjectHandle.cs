@@ -29,10 +29,7 @@ namespace GObject.Internal
 			return true;
 		}
 	}
-}
 
-namespace GObject.Internal
-{
 	/// <summary>The handle of a GInitiallyUnowned instance; its wrapper sinks the floating reference.</summary>
 	public class InitiallyUnownedHandle : ObjectHandle
 	{
